@@ -62,7 +62,7 @@ namespace LetsNumViewer
         /// <summary>アプリケーション名</summary>
         public static readonly string AplName = Application.ProductName;
         /// <summary>設定ファイル名</summary>
-        private static readonly string XmlFile = Application.StartupPath + "\\AplSet.xml";
+        private static readonly string XmlFile = Path.Combine(Application.StartupPath, "AplSet.xml");
 
         /// <summary>XMLデータ保存構造インスタンス</summary>
         public static XMLData Xd = new XMLData();

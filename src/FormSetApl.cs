@@ -300,7 +300,7 @@ namespace LetsNumViewer
             lvi.SubItems.Add(alert.Kind);
             // A gate-passing alert shows its gate in the condition column. Any other type is shown
             // as a long-stay alert with its duration.
-            if(alert.Type == AplSet.AlertType.Alert)
+            if(alert.Type == AplSet.AlertType.GatePassed)
             {
                 lvi.SubItems.Add("ゲート通過");
                 lvi.SubItems.Add(alert.Gate);
@@ -780,16 +780,16 @@ namespace LetsNumViewer
                 // The picker has one-second resolution. Adding 999 ms makes an end of 23:59:59
                 // also cover entries stamped 23:59:59.500.
                 DateTime end = DateTimeSysLogEnd.Value.AddMilliseconds(999);
-                // Combo index 1 maps to Infomation, 2 to Error and 3 to Exception. Index 0 (All)
+                // Combo index 1 maps to Information, 2 to Error and 3 to Exception. Index 0 (All)
                 // maps to -1, which is cast to SystemLog.Kind and passed to ReadLogs.
-                int ki = ComboSysLogKind.SelectedIndex == 1 ? (int)SystemLog.Kind.Infomation :
+                int ki = ComboSysLogKind.SelectedIndex == 1 ? (int)SystemLog.Kind.Information :
                     (ComboSysLogKind.SelectedIndex == 2 ? (int)SystemLog.Kind.Error :
                     (ComboSysLogKind.SelectedIndex == 3 ? (int)SystemLog.Kind.Exception : -1));
 
                 foreach (var log in SystemLog.ReadLogs(useDate, start, end, (SystemLog.Kind)ki))
                 {
                     ListViewItem item = new ListViewItem(string.Format("{0:yyyy/MM/dd HH:mm:ss}", log.time));
-                    item.SubItems.Add(log.kind == SystemLog.Kind.Infomation ? "情報" : (log.kind == SystemLog.Kind.Error ? "エラー" : (log.kind == SystemLog.Kind.Exception ? "例外" : "")));
+                    item.SubItems.Add(log.kind == SystemLog.Kind.Information ? "情報" : (log.kind == SystemLog.Kind.Error ? "エラー" : (log.kind == SystemLog.Kind.Exception ? "例外" : "")));
                     // The list column shows only the text before the first CR or LF, and the full
                     // text is kept in Tag for the detail box.
                     int lf = log.text.IndexOfAny(new[] { '\r', '\n' });

@@ -15,7 +15,7 @@ namespace LetsNumViewer {
         /// <summary>
         /// クエリ文字列を作る
         /// </summary>
-        public static string MakeQueryString(string key, string value, EventLog.LogInfo info) {
+        public static string MakeQueryString(string key, string value, EventLog.LogInfo info = null) {
             if (string.IsNullOrWhiteSpace(key)) { return ""; }
             var v = AlertToken.Replace(value ?? "", info);
             return WebUtility.UrlEncode(key) + "=" + WebUtility.UrlEncode(v);
@@ -24,7 +24,7 @@ namespace LetsNumViewer {
         /// <summary>
         /// ヘッダー文字列を作る（キー名: 値）
         /// </summary>
-        public static string MakeHeadString(string key, string value, EventLog.LogInfo info) {
+        public static string MakeHeadString(string key, string value, EventLog.LogInfo info = null) {
             if (string.IsNullOrWhiteSpace(key)) { return ""; }
             var v = AlertToken.Replace(value ?? "", info);
             return key + ": " + v;

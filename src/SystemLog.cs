@@ -93,7 +93,7 @@ namespace LetsNumViewer
                     // The file is chosen from the entry's own time, not from the current clock. A
                     // time of 23:59:59.999 goes into that day's file even if it is written after
                     // midnight.
-                    var filePath = $@"{saveDir}\Log_{time.ToString("yyyyMMdd")}.txt";
+                    var filePath = Path.Combine(saveDir, $"Log_{time.ToString("yyyyMMdd")}.txt");
                     // The file is opened in append mode as UTF-8 and closed after each entry, so
                     // nothing stays buffered between calls.
                     using (var sw = new StreamWriter(filePath, true, System.Text.Encoding.UTF8))
@@ -137,7 +137,7 @@ namespace LetsNumViewer
         /// <param name="dtEnd">終了日時</param>
         /// <param name="fKind">システムログ種別</param>
         /// <returns></returns>
-        public static List<(DateTime dt, Kind kind, string msg)> ReadLogs(
+        public static List<(DateTime time, Kind kind, string text)> ReadLogs(
             bool dtAll,
             DateTime dtStart,
             DateTime dtEnd,

@@ -1,0 +1,9 @@
+// Shell until the main window's issue fills it.
+using System.Windows.Forms;
+
+namespace LetsNumViewer
+{
+    public class FormMain : Form
+    {
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LetsNumViewer;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LetsNumViewer.Tests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public void SystemLogIsReadBackByKind()
+        {
+            var t = new DateTime(2001, 2, 3, 10, 0, 0);
+            File.Delete(Path.Combine(Application.StartupPath, "Log", "System", "Log_20010203.txt"));
+            SystemLog.Write(t, SystemLog.Kind.Information, "起動");
+            SystemLog.Write(t.AddSeconds(1), SystemLog.Kind.Error, "a,\"b\"\r\nc");
+            Assert.True(File.Exists(Path.Combine(Application.StartupPath, "Log", "System", "Log_20010203.txt")));
+
+            var errors = SystemLog.ReadLogs(false, t.Date, t.Date.AddDays(1), SystemLog.Kind.Error);
+            Assert.Equal("a,\"b\"\r\nc", Assert.Single(errors).text);
+            var all = SystemLog.ReadLogs(false, t.Date, t.Date.AddDays(1), (SystemLog.Kind)(-1));
+            Assert.Equal(new[] { SystemLog.Kind.Information, SystemLog.Kind.Error }, all.Select(l => l.kind).ToArray());
+            Assert.Empty(SystemLog.ReadLogs(false, t.AddSeconds(2), t.Date.AddDays(1), null));
+        }
+
+        [Fact]
+        public void SettingsAreSavedLoadedAndExported()
+        {
+            AplSet.Xd = new AplSet.XMLData { StayDays = 3 };
+            AplSet.Xd.Gates.Add(new AplSet.GateSet { Name = "北門", Enter = false, Direction = AplSet.GateDirection.LeftUp });
+            var alert = new AplSet.AlertSet { Name = "通知" };
+            alert.Http.Heads.Add(("X-Key", "{{NUM}}"));
+            AplSet.Xd.Alerts.Add(alert);
+            Assert.True(AplSet.SaveSetting());
+            Assert.True(File.Exists(Path.Combine(Application.StartupPath, "AplSet.xml")));
+
+            AplSet.Xd = new AplSet.XMLData();
+            Assert.True(AplSet.LoadSetting());
+            Assert.Equal(3, AplSet.Xd.StayDays);
+            Assert.Equal(AplSet.GateDirection.LeftUp, AplSet.Xd.Gates.Single().Direction);
+            Assert.Equal(("X-Key", "{{NUM}}"), AplSet.Xd.Alerts.Single().Http.Heads.Single());
+
+            var file = Path.Combine(Path.GetTempPath(), "AplSetExport.xml");
+            AplSet.ExportSetting(file);
+            Assert.Equal(3, AplSet.LoadSettingData(file).StayDays);
+        }
+    }
+}
