@@ -27,6 +27,8 @@ namespace LetsNumViewer
         public static Bitmap GetSnapshot(DateTime time, string gate) => null;
         public static Bitmap GetNumBmp(Bitmap snapshot, Rectangle rect) => null;
         public static List<LogInfo> GetStayLogs() => new List<LogInfo>();
+        public static void Add(LogInfo info, Bitmap snapshot) { }
+        public static void Update(LogInfo info) { }
         public static List<(LogInfo Enter, LogInfo Exit)> LoadStayHistory(NumberInfo num) => new List<(LogInfo Enter, LogInfo Exit)>();
     }
 }

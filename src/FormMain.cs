@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace LetsNumViewer
 {
-    public class FormMain : Form
+    public partial class FormMain : Form
     {
     }
 }
