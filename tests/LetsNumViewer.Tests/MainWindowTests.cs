@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LetsNumViewer.Tests
+{
+    public class MainWindowTests
+    {
+        static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static FormMain ShowMain()
+        {
+            AplSet.Xd = new AplSet.XMLData();
+            AplSet.Xd.Gates.Add(new AplSet.GateSet { Name = "正門", Enter = true });
+            UserFunc.LoginUser = new UserFunc.UserInfo { Uid = "admin", Admin = true };
+            var dir = Path.Combine(Application.StartupPath, "Log");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            var form = new FormMain();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static void Confirm(FormMain form, string plate)
+        {
+            var view = Field<List<CamViewControl>>(form, "CamViews")[0];
+            var handler = (Action<CamViewControl, Bitmap, CamViewControl.PlateTrack>)typeof(CamViewControl)
+                .GetField("PlateConfirmed", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            var track = new CamViewControl.PlateTrack { PlateNumber = plate, MatchedGate = AplSet.Xd.Gates[0], BestRect = new Rectangle(10, 20, 30, 10) };
+            handler(view, new Bitmap(64, 48), track);
+        }
+
+        [Fact]
+        public void ConfirmedPlateBecomesSavedEventOnceWithinInvalidTime()
+        {
+            using (var form = ShowMain())
+            {
+                AplSet.Xd.Verify.RcgInvalidTime = 30;
+                Confirm(form, "品川300あ1234");
+                Confirm(form, "品川 300 あ 1234");
+                Confirm(form, "品川300あ5678");
+
+                var saved = EventLog.Load(true, DateTime.MinValue, DateTime.MaxValue);
+                Assert.Equal(new[] { 1234, 5678 }, saved.Select(i => i.Num.Serial).ToArray());
+                Assert.True(saved[0].Enter);
+                Assert.Equal("正門", saved[0].Gate);
+                Assert.Equal(new Rectangle(10, 20, 30, 10), saved[0].ObjRect);
+                Assert.NotNull(EventLog.GetSnapshot(saved[0].Time, "正門"));
+                // 今日の一覧は新しい順
+                var list = Field<ListView>(form, "ListViewEvent");
+                Assert.Equal("5678", list.Items[0].SubItems[6].Text);
+
+                AplSet.Xd.Verify.RcgInvalidTime = 0;
+                Confirm(form, "品川300あ1234");
+                Assert.Equal(3, EventLog.Load(true, DateTime.MinValue, DateTime.MaxValue).Count);
+            }
+        }
+
+        [Fact]
+        public void AddAndChangeActionsSaveTheEvent()
+        {
+            using (var form = ShowMain())
+            {
+                var num = new NumberInfo();
+                num.SetNum("練馬500さ12");
+                var info = new EventLog.LogInfo { Time = DateTime.Now, Gate = "正門", Enter = true, Num = num, Manually = true };
+                form.AddEvent(info, null).Wait();
+                Assert.Single(EventLog.Load(true, DateTime.MinValue, DateTime.MaxValue));
+
+                var changed = new NumberInfo();
+                changed.SetNum("練馬500さ13");
+                form.ChangeEvent(info, changed);
+                var saved = EventLog.Load(true, DateTime.MinValue, DateTime.MaxValue).Single();
+                Assert.Equal(13, saved.GetNum().Serial);
+                Assert.Equal(12, saved.Num.Serial);
+                Assert.Equal("admin", saved.UserUp);
+            }
+        }
+
+        [Fact]
+        public void ViewModesLayOutTheViews()
+        {
+            using (var form = ShowMain())
+            {
+                var views = Field<List<CamViewControl>>(form, "CamViews");
+                Func<int[]> shown = () => views.Where(v => v.Visible).Select(v => v.Idx).ToArray();
+                Assert.Equal(8, shown().Length);
+
+                AplSet.Xd.CamViewSelectIdx = 5;
+                Field<ToolStripMenuItem>(form, "MenuView4").PerformClick();
+                Assert.Equal(new[] { 4, 5, 6, 7 }, shown());
+                Assert.True(views[5].Selected);
+
+                var dbl = typeof(FormMain).GetMethod("CamView_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                dbl.Invoke(form, new object[] { views[6], EventArgs.Empty });
+                Assert.Equal(new[] { 6 }, shown());
+                Assert.Equal(4, AplSet.Xd.CamViewSplitBack);
+                dbl.Invoke(form, new object[] { views[6], EventArgs.Empty });
+                Assert.Equal(4, AplSet.Xd.CamViewMode);
+                Assert.Equal(new[] { 4, 5, 6, 7 }, shown());
+            }
+        }
+
+        [Fact]
+        public void StayClearRunsAtTheScheduledMoment()
+        {
+            using (var form = ShowMain())
+            {
+                var clear = AplSet.Xd.StayClear;
+                clear.Valid = true;
+                clear.Time = new DateTime(2000, 1, 1, 6, 0, 0);
+                var wed = new DateTime(2026, 12, 16, 5, 0, 0);   // 水曜日 5:00
+
+                form.CheckStayClear(wed);                        // 前日 6:00 を取り戻す
+                Assert.Equal(new DateTime(2026, 12, 15, 6, 0, 0), AplSet.Xd.StayClearLastTime);
+                form.CheckStayClear(wed.AddMinutes(30));         // まだ 6:00 前
+                Assert.Equal(new DateTime(2026, 12, 15, 6, 0, 0), AplSet.Xd.StayClearLastTime);
+
+                clear.EveryDay = false;
+                clear.Days = AplSet.ScheduleDays.Monday;
+                form.CheckStayClear(wed.AddHours(2));            // 水曜は対象外
+                Assert.Equal(new DateTime(2026, 12, 15, 6, 0, 0), AplSet.Xd.StayClearLastTime);
+                clear.Days = AplSet.ScheduleDays.Weekday;
+                form.CheckStayClear(wed.AddHours(2));
+                Assert.Equal(new DateTime(2026, 12, 16, 6, 0, 0), AplSet.Xd.StayClearLastTime);
+            }
+        }
+    }
+}
