@@ -1,0 +1,66 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using LetsNumViewer;
+using Xunit;
+
+namespace LetsNumViewer.Tests
+{
+    public class CameraTests
+    {
+        static void Pump(Func<bool> done, int seconds)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        [Fact]
+        public void RecordedPlateMovingThroughGateIsConfirmed()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "CamTest" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "Camera"));
+            Environment.CurrentDirectory = dir;
+            using (var p = Process.Start(new ProcessStartInfo("ffmpeg",
+                "-nostdin -v error -f lavfi -i testsrc=size=320x240:rate=25:duration=6 -pix_fmt yuv420p Camera/rec.mp4") { UseShellExecute = false }))
+            { p.WaitForExit(); }
+            // ナンバーが 3.2 秒から右上へ動く（幅 4000/10000 × 320 = 128 px）
+            File.WriteAllLines(Path.Combine(dir, "Camera", "rec.meta"), Enumerable.Range(0, 5).Select(i =>
+                $"{3.2 + i * 0.4:0.0}\t<tt:MetadataStream xmlns:tt=\"http://www.onvif.org/ver10/schema\"><tt:VideoAnalytics><tt:Frame UtcTime=\"2026-12-18T10:00:03.4Z\"><tt:Object ObjectId=\"1\"><tt:Appearance><tt:Shape>" +
+                $"<tt:BoundingBox left=\"{1000 + i * 500}\" top=\"{6000 - i * 500}\" right=\"{5000 + i * 500}\" bottom=\"{7000 - i * 500}\"/></tt:Shape>" +
+                "<tt:LicensePlateInfo><tt:PlateNumber>品川300あ1234</tt:PlateNumber><tt:Likelihood>1.0</tt:Likelihood></tt:LicensePlateInfo></tt:Appearance></tt:Object></tt:Frame></tt:VideoAnalytics></tt:MetadataStream>"));
+
+            AplSet.Xd = new AplSet.XMLData();
+            AplSet.Xd.CamCons.Add(new AplSet.CameraConnectSet { IP = "127.0.0.1", Stream = "rec" });
+            AplSet.Xd.Gates.Add(new AplSet.GateSet { Name = "正門", Ch = 1, Direction = AplSet.GateDirection.RightUp });
+            var before = Process.GetProcessesByName("ffmpeg").Select(x => x.Id).ToList();
+
+            using (var form = new Form())
+            {
+                var view = new CamViewControl(0, null);
+                form.Controls.Add(view);
+                form.Show();
+                CamViewControl.PlateTrack track = null;
+                view.PlateConfirmed += (v, bmp, t) => { bmp?.Dispose(); track = t; };
+                var connect = view.ConnectCamAsync();
+                Pump(() => connect.IsCompleted && track != null, 15);
+
+                Assert.Equal("品川300あ1234", track?.PlateNumber);
+                Assert.Equal("正門", track.MatchedGate.Name);
+                using (var snap = view.GetSnapshot())
+                {
+                    Assert.Equal(new Size(320, 240), snap.Size);
+                }
+                Task disconnect = view.DisconnectCameraAsync();
+                Pump(() => disconnect.IsCompleted, 10);
+                Assert.True(disconnect.IsCompleted);
+            }
+            Assert.DoesNotContain(Process.GetProcessesByName("ffmpeg"), x => !before.Contains(x.Id));
+            Directory.Delete(dir, true);
+        }
+    }
+}
