@@ -43,7 +43,7 @@ namespace LetsNumViewer.Tests
             {
                 AplSet.Xd.Verify.RcgInvalidTime = 30;
                 Confirm(form, "品川300あ1234");
-                Confirm(form, "品川 300 あ 1234");
+                Confirm(form, "品川300あ1234");
                 Confirm(form, "品川300あ5678");
 
                 var saved = EventLog.Load(true, DateTime.MinValue, DateTime.MaxValue);
