@@ -77,12 +77,14 @@ namespace LetsNumViewer {
         }
 
         /// <summary>
-        /// The first close is cancelled while every view disconnects; the form then closes again.
+        /// The first close is cancelled while every view disconnects; the form then closes again
+        /// with the result it was closed with (Retry for logout), which the cancel cleared.
         /// </summary>
         private async void FormMain_FormClosing(object sender, FormClosingEventArgs e) {
             if (CamDisconnected) {
                 return;
             }
+            var result = DialogResult;
             e.Cancel = true;
             try {
                 TimerStatus.Stop();
@@ -95,7 +97,11 @@ namespace LetsNumViewer {
                 CommonFunc.ErrLogWrite(ex);
             }
             CamDisconnected = true;
-            Close();
+            // 取り消した閉じる処理が終わってから閉じ直す
+            BeginInvoke(new Action(() => {
+                DialogResult = result;
+                Close();
+            }));
         }
 
         //------------------------------------------------------------

@@ -14,7 +14,7 @@ namespace LetsNumViewer.Tests
         static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        static FormMain ShowMain()
+        static FormMain ShowMain(bool show = true)
         {
             AplSet.Xd = new AplSet.XMLData();
             AplSet.Xd.Gates.Add(new AplSet.GateSet { Name = "正門", Enter = true });
@@ -22,7 +22,7 @@ namespace LetsNumViewer.Tests
             var dir = Path.Combine(Application.StartupPath, "Log");
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
             var form = new FormMain();
-            form.Show();
+            if (show) form.Show();
             Application.DoEvents();
             return form;
         }
@@ -104,6 +104,26 @@ namespace LetsNumViewer.Tests
                 dbl.Invoke(form, new object[] { views[6], EventArgs.Empty });
                 Assert.Equal(4, AplSet.Xd.CamViewMode);
                 Assert.Equal(new[] { 4, 5, 6, 7 }, shown());
+            }
+        }
+
+        [Fact]
+        public void LogoutClosesWithRetryAfterDisconnecting()
+        {
+            using (var form = ShowMain(false))
+            {
+                // Program と同じく Application.Run の中でログアウトする(閉じない場合は 10 秒で破棄)
+                var ticks = 0;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    if (ticks++ == 0) Field<ToolStripMenuItem>(form, "MenuLogout").PerformClick();
+                    if (ticks > 100) form.Dispose();
+                };
+                timer.Start();
+                Application.Run(form);
+                timer.Dispose();
+                Assert.Equal(DialogResult.Retry, form.DialogResult);
             }
         }
 
