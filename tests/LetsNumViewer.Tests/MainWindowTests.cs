@@ -70,7 +70,7 @@ namespace LetsNumViewer.Tests
                 var num = new NumberInfo();
                 num.SetNum("練馬500さ12");
                 var info = new EventLog.LogInfo { Time = DateTime.Now, Gate = "正門", Enter = true, Num = num, Manually = true };
-                form.AddEvent(info, null).Wait();
+                form.AddEvent(info, null);
                 Assert.Single(EventLog.Load(true, DateTime.MinValue, DateTime.MaxValue));
 
                 var changed = new NumberInfo();
