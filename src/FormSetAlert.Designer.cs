@@ -134,7 +134,7 @@ namespace LetsNumViewer
             this.RadioGatePassed.TabStop = true;
             this.RadioGatePassed.Text = "ゲート通過";
             this.RadioGatePassed.UseVisualStyleBackColor = true;
-            this.RadioGatePassed.CheckedChanged += new System.EventHandler(this.RadioType_CheckedChanged);
+            this.RadioGatePassed.CheckedChanged += new System.EventHandler(this.Setting_Changed);
             // 
             // RadioLongStay
             // 
@@ -144,7 +144,7 @@ namespace LetsNumViewer
             this.RadioLongStay.TabIndex = 4;
             this.RadioLongStay.Text = "長期滞在";
             this.RadioLongStay.UseVisualStyleBackColor = true;
-            this.RadioLongStay.CheckedChanged += new System.EventHandler(this.RadioType_CheckedChanged);
+            this.RadioLongStay.CheckedChanged += new System.EventHandler(this.Setting_Changed);
             // 
             // LabelGate
             // 
@@ -299,7 +299,7 @@ namespace LetsNumViewer
             this.CheckDlgSound.TabIndex = 4;
             this.CheckDlgSound.Text = "サウンド";
             this.CheckDlgSound.UseVisualStyleBackColor = true;
-            this.CheckDlgSound.CheckedChanged += new System.EventHandler(this.CheckDlgSound_CheckedChanged);
+            this.CheckDlgSound.CheckedChanged += new System.EventHandler(this.Setting_Changed);
             // 
             // CheckDlgSoundRepeat
             // 
@@ -466,7 +466,7 @@ namespace LetsNumViewer
             this.RadioTcpUtf.TabStop = true;
             this.RadioTcpUtf.Text = "UTF-8";
             this.RadioTcpUtf.UseVisualStyleBackColor = true;
-            this.RadioTcpUtf.CheckedChanged += new System.EventHandler(this.RadioTcpType_CheckedChanged);
+            this.RadioTcpUtf.CheckedChanged += new System.EventHandler(this.Setting_Changed);
             // 
             // RadioTcpHex
             // 
@@ -476,7 +476,7 @@ namespace LetsNumViewer
             this.RadioTcpHex.TabIndex = 7;
             this.RadioTcpHex.Text = "HEX";
             this.RadioTcpHex.UseVisualStyleBackColor = true;
-            this.RadioTcpHex.CheckedChanged += new System.EventHandler(this.RadioTcpType_CheckedChanged);
+            this.RadioTcpHex.CheckedChanged += new System.EventHandler(this.Setting_Changed);
             // 
             // LabelTcpUtf
             // 
@@ -610,7 +610,7 @@ namespace LetsNumViewer
             this.ComboHttpAuth.Name = "ComboHttpAuth";
             this.ComboHttpAuth.Size = new System.Drawing.Size(100, 26);
             this.ComboHttpAuth.TabIndex = 6;
-            this.ComboHttpAuth.SelectedIndexChanged += new System.EventHandler(this.ComboHttpAuth_SelectedIndexChanged);
+            this.ComboHttpAuth.SelectedIndexChanged += new System.EventHandler(this.Setting_Changed);
             // 
             // LabelHttpUser
             // 
@@ -685,7 +685,7 @@ namespace LetsNumViewer
             this.ComboHttpContentType.Name = "ComboHttpContentType";
             this.ComboHttpContentType.Size = new System.Drawing.Size(200, 26);
             this.ComboHttpContentType.TabIndex = 14;
-            this.ComboHttpContentType.SelectedIndexChanged += new System.EventHandler(this.ComboHttpContentType_SelectedIndexChanged);
+            this.ComboHttpContentType.SelectedIndexChanged += new System.EventHandler(this.Setting_Changed);
             // 
             // UcHttpJson
             // 
@@ -727,7 +727,7 @@ namespace LetsNumViewer
             this.CheckHttpSnapshot.TabIndex = 19;
             this.CheckHttpSnapshot.Text = "撮影画像を付加する";
             this.CheckHttpSnapshot.UseVisualStyleBackColor = true;
-            this.CheckHttpSnapshot.CheckedChanged += new System.EventHandler(this.CheckHttpSnapshot_CheckedChanged);
+            this.CheckHttpSnapshot.CheckedChanged += new System.EventHandler(this.Setting_Changed);
             // 
             // LabelHttpSnapshotKey
             // 

@@ -109,67 +109,10 @@ namespace LetsNumViewer
             TextHttpSnapshotKey.Enabled = CheckHttpSnapshot.Checked;
         }
 
-        private void RadioType_CheckedChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                SetEnable();
-            }
-            catch (Exception ex)
-            {
-                CommonFunc.ShowErrMsgBox(ex, this.Text);
-            }
-        }
-
-        private void CheckDlgSound_CheckedChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                SetEnable();
-            }
-            catch (Exception ex)
-            {
-                CommonFunc.ShowErrMsgBox(ex, this.Text);
-            }
-        }
-
-        private void RadioTcpType_CheckedChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                SetEnable();
-            }
-            catch (Exception ex)
-            {
-                CommonFunc.ShowErrMsgBox(ex, this.Text);
-            }
-        }
-
-        private void ComboHttpAuth_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                SetEnable();
-            }
-            catch (Exception ex)
-            {
-                CommonFunc.ShowErrMsgBox(ex, this.Text);
-            }
-        }
-
-        private void ComboHttpContentType_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                SetEnable();
-            }
-            catch (Exception ex)
-            {
-                CommonFunc.ShowErrMsgBox(ex, this.Text);
-            }
-        }
-
-        private void CheckHttpSnapshot_CheckedChanged(object sender, EventArgs e)
+        /// <summary>
+        /// 種別・サウンド・電文・認証・コンテンツ・画像の切替で有効な項目を変える
+        /// </summary>
+        private void Setting_Changed(object sender, EventArgs e)
         {
             try
             {
