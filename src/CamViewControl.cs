@@ -1196,9 +1196,12 @@ namespace LetsNumViewer
                 {
                     using (frameSnapshot)
                     {
-                        // The frame is stretched to the whole client area, while overlay
-                        // rectangles go through ConvertRect, which keeps the image aspect ratio.
-                        g.DrawImage(frameSnapshot, ClientRectangle);
+                        // The frame goes through ConvertRect like the overlay rectangles, so it
+                        // keeps its aspect ratio, is centred and lies under the gate and plate boxes.
+                        g.DrawImage(frameSnapshot, ConvertRect(
+                            new Rectangle(Point.Empty, frameSnapshot.Size),
+                            frameSnapshot.Size,
+                            ClientSize));
                     }
                 }
             }

@@ -175,6 +175,9 @@ namespace LetsNumViewer {
         private void MenuViewMode_Click(object sender, EventArgs e) {
             try {
                 AplSet.Xd.CamViewMode = (int)((ToolStripMenuItem)sender).Tag;
+                if (AplSet.Xd.CamViewMode != 1) {
+                    AplSet.Xd.CamViewSplitBack = AplSet.Xd.CamViewMode;
+                }
                 LayoutCamViews();
                 AplSet.SaveSetting();
             }
@@ -304,6 +307,8 @@ namespace LetsNumViewer {
                     frm.ChangeEventAction = ChangeEvent;
                     frm.ShowDialog(this);
                 }
+                // 登録した車両を一覧に反映する
+                UpdateEventList();
             }
             catch (Exception ex) {
                 CommonFunc.ShowErrMsgBox(ex, Text);
@@ -317,6 +322,8 @@ namespace LetsNumViewer {
                     frm.ChangeEventAction = ChangeEvent;
                     frm.ShowDialog(this);
                 }
+                // 登録した車両を一覧に反映する
+                UpdateEventList();
             }
             catch (Exception ex) {
                 CommonFunc.ShowErrMsgBox(ex, Text);

@@ -1495,6 +1495,8 @@ namespace LetsNumViewer
             NumEventLog.Size = new Size(87, 25);
             NumEventLog.TabIndex = 1;
             NumEventLog.Value = new decimal(new int[] { 9999999, 0, 0, 0 });
+            NumEventLog.KeyPress += new KeyPressEventHandler(NumEventLog_KeyPress);
+            NumEventLog.Leave += new EventHandler(NumEventLog_Leave);
             //
             // LblEventLog
             //

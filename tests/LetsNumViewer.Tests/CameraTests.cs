@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -17,6 +18,33 @@ namespace LetsNumViewer.Tests
         {
             var end = DateTime.Now.AddSeconds(seconds);
             while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        [Fact]
+        public void FrameIsDrawnAspectKeptUnderTheGateBox()
+        {
+            AplSet.Xd = new AplSet.XMLData();
+            // フレーム 40x30 の左半分のゲート、表示は 200x100(画像は x=33..167)
+            AplSet.Xd.Gates.Add(new AplSet.GateSet { Name = "正門", Ch = 1, Area = new Rectangle(0, 0, 20, 30) });
+            using (var view = new CamViewControl(0, null) { Dock = DockStyle.None, Size = new Size(200, 100) })
+            using (var frame = new Bitmap(40, 30))
+            using (var shot = new Bitmap(200, 100))
+            {
+                using (var g = Graphics.FromImage(frame)) g.Clear(Color.White);
+                void Set(string name, object value) =>
+                    typeof(CamViewControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(view, value);
+                Set("FrameBuffer", frame.Clone());
+                Set("FrameWidth", 40);
+                Set("FrameHeight", 30);
+                using (var g = Graphics.FromImage(shot))
+                {
+                    typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(view, new object[] { new PaintEventArgs(g, view.ClientRectangle) });
+                }
+                Assert.Equal(Color.Black.ToArgb(), shot.GetPixel(20, 80).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), shot.GetPixel(40, 80).ToArgb());
+                Assert.Equal(Color.Blue.ToArgb(), shot.GetPixel(33, 80).ToArgb());
+            }
         }
 
         [Fact]

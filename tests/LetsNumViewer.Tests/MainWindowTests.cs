@@ -97,13 +97,46 @@ namespace LetsNumViewer.Tests
                 Assert.Equal(new[] { 4, 5, 6, 7 }, shown());
                 Assert.True(views[5].Selected);
 
+                // 4画面 → 1画面 → ダブルクリックで 4画面に戻る
+                Field<ToolStripMenuItem>(form, "MenuView1").PerformClick();
+                Assert.Equal(new[] { 5 }, shown());
                 var dbl = typeof(FormMain).GetMethod("CamView_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                dbl.Invoke(form, new object[] { views[5], EventArgs.Empty });
+                Assert.Equal(new[] { 4, 5, 6, 7 }, shown());
                 dbl.Invoke(form, new object[] { views[6], EventArgs.Empty });
                 Assert.Equal(new[] { 6 }, shown());
-                Assert.Equal(4, AplSet.Xd.CamViewSplitBack);
                 dbl.Invoke(form, new object[] { views[6], EventArgs.Empty });
                 Assert.Equal(4, AplSet.Xd.CamViewMode);
-                Assert.Equal(new[] { 4, 5, 6, 7 }, shown());
+            }
+        }
+
+        [Theory]
+        [InlineData("MenuEventLog", typeof(FormEventList))]
+        [InlineData("MenuStayList", typeof(FormStayList))]
+        public void CarRegisteredInListWindowShowsAfterItCloses(string menu, Type window)
+        {
+            using (var form = ShowMain())
+            {
+                File.Delete(Path.Combine(Application.StartupPath, "Cars.xml"));
+                CarFunc.LoadCars();
+                Confirm(form, "品川300あ1234");
+                // 開いた一覧画面の間に車両を登録して閉じる
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var frm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == window);
+                    if (frm == null) return;
+                    timer.Stop();
+                    var num = new NumberInfo();
+                    num.SetNum("品川300あ1234");
+                    CarFunc.AddCar(new CarFunc.CarInfo { Num = num, Kind = "社員", Id = "C-001" });
+                    frm.Close();
+                };
+                timer.Start();
+                Field<ToolStripMenuItem>(form, menu).PerformClick();
+                timer.Dispose();
+                var row = Field<ListView>(form, "ListViewEvent").Items[0];
+                Assert.Equal(new[] { "社員", "C-001" }, new[] { 7, 8 }.Select(i => row.SubItems[i].Text));
             }
         }
 

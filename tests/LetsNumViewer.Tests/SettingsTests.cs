@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using LetsNumViewer;
 using Xunit;
@@ -25,6 +26,33 @@ namespace LetsNumViewer.Tests
             var all = SystemLog.ReadLogs(false, t.Date, t.Date.AddDays(1), (SystemLog.Kind)(-1));
             Assert.Equal(new[] { SystemLog.Kind.Information, SystemLog.Kind.Error }, all.Select(l => l.kind).ToArray());
             Assert.Empty(SystemLog.ReadLogs(false, t.AddSeconds(2), t.Date.AddDays(1), null));
+        }
+
+        [Fact]
+        public void EventLogCountBoxTakesEightDigitsAndRestoresAnEmptyBox()
+        {
+            AplSet.Xd = new AplSet.XMLData();
+            using (var frm = new FormSetApl(i => null))
+            {
+                frm.Show();
+                var nud = (NumericUpDown)frm.Controls.Find("NumEventLog", true)[0];
+                bool Pressed(char c)
+                {
+                    var e = new KeyPressEventArgs(c);
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nud, new object[] { e });
+                    return !e.Handled;
+                }
+                nud.Text = "1234567";
+                Assert.True(Pressed('8'));
+                Assert.False(Pressed('a'));
+                nud.Text = "12345678";
+                Assert.False(Pressed('9'));
+                Assert.True(Pressed('\b'));
+
+                nud.Text = "";
+                typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nud, new object[] { EventArgs.Empty });
+                Assert.Equal(nud.Value.ToString(), nud.Text);
+            }
         }
 
         [Fact]
