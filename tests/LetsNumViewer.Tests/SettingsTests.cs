@@ -32,6 +32,7 @@ namespace LetsNumViewer.Tests
         public void EventLogCountBoxTakesEightDigitsAndRestoresAnEmptyBox()
         {
             AplSet.Xd = new AplSet.XMLData();
+            AplSet.SaveSetting();
             UserFunc.LoginUser = new UserFunc.UserInfo { Uid = "admin", Admin = true };
             using (var frm = new FormSetApl(i => null))
             {
