@@ -99,6 +99,13 @@ namespace LetsNumViewer
         private int FFmpgFileOpenThreadRet;
         // スレッドfFFMpegFileOpen完了
         private volatile bool FFmpgFileOpenThreadDone = true;
+        /// <summary>
+        /// The open the reader still waits for, under FFmpgFileOpenLock. An open given up after ten
+        /// seconds or on a stop is no longer this one, so it reports nothing to a later pass and
+        /// closes its own source when it returns.
+        /// </summary>
+        private FFMpegFunc FFmpgFileOpening;
+        private readonly object FFmpgFileOpenLock = new object();
         // 初フレーム取得済み
         private volatile bool GotFirstFrame = false;
 
@@ -127,6 +134,10 @@ namespace LetsNumViewer
         /// when done.
         /// </summary>
         private int ReConnecting = 0;
+        /// <summary>
+        /// Counts connect and disconnect calls, so a reconnect sees one made while it waits.
+        /// </summary>
+        private int ConnectRequests = 0;
         /// <summary>
         /// Size of the last decoded frame; metadata parsing and overlay scaling both depend on it,
         /// and zero means no frame has arrived yet, in which case metadata is ignored.
@@ -382,6 +393,14 @@ namespace LetsNumViewer
                     FrameBuffer?.Dispose();
                     FrameBuffer = null;
                 }
+                lock (FrameHistoryLock)
+                {
+                    foreach (var h in FrameHistory)
+                    {
+                        h.Frame?.Dispose();
+                    }
+                    FrameHistory.Clear();
+                }
             }
             base.Dispose(disposing);
         }
@@ -393,6 +412,7 @@ namespace LetsNumViewer
         {
             try
             {
+                Interlocked.Increment(ref ConnectRequests);
                 // 切断フラグ初期化
                 IpCamDisconnected = false;
                 NoSignalStartTime = DateTime.MinValue;
@@ -446,6 +466,7 @@ namespace LetsNumViewer
         {
             try
             {
+                Interlocked.Increment(ref ConnectRequests);
                 // Clears the picture first so the view goes blank at once, even while the reader
                 // thread takes time to shut down.
                 ClearFrame();                               // 映像消去
@@ -463,6 +484,10 @@ namespace LetsNumViewer
                 // connection.
                 lock (TrackLock)
                 {
+                    foreach (var t in Tracks.Values)
+                    {
+                        t.BestFrame?.Dispose();
+                    }
                     Tracks.Clear();
                 }
                 lock (OverlayLock)
@@ -482,6 +507,7 @@ namespace LetsNumViewer
         {
             try
             {
+                Interlocked.Increment(ref ConnectRequests);
                 ProcNewFrameThreadStop = true;          // フレーム読込スレッド終了指示
                 while (!ProcNewFrameThreadStopped)
                 {
@@ -501,6 +527,7 @@ namespace LetsNumViewer
         /// <returns></returns>
         private async void ReconnectCameraAsync()
         {
+            int requests = ConnectRequests;
             try
             {
                 if (AplSet.Xd.CamCons == null ||
@@ -530,6 +557,12 @@ namespace LetsNumViewer
                 while (!ProcNewFrameThreadStopped)
                 {
                     await Task.Delay(10);           // フレーム読込スレッド終了待ち
+                }
+                // 待つ間に接続・切断が行われたら、その操作のままにする
+                if (requests != ConnectRequests)
+                {
+                    Interlocked.Exchange(ref ReConnecting, 0);
+                    return;
                 }
                 ThreadProcNewFrame = null;
                 CameraConnect = true;                   // カメラ接続中
@@ -572,8 +605,18 @@ namespace LetsNumViewer
         private void FFmpgFileOpenThread(object arg)
         {
             var ffmpg = (FFMpegFunc)arg;
-            FFmpgFileOpenThreadRet = ffmpg.OpenFile(FFMpegFile);
-            FFmpgFileOpenThreadDone = true;
+            int ret = ffmpg.OpenFile(FFMpegFile);
+            lock (FFmpgFileOpenLock)
+            {
+                if (FFmpgFileOpening == ffmpg)
+                {
+                    FFmpgFileOpenThreadRet = ret;
+                    FFmpgFileOpenThreadDone = true;
+                    return;
+                }
+            }
+            // 見捨てられたオープンは自分でクローズする
+            FFmpgFileCloseThread(ffmpg);
         }
         /// <summary>
         /// FFmpgファイルクローズスレッド開始
@@ -608,6 +651,7 @@ namespace LetsNumViewer
                 {
                     // FFMpeg使用準備
                     GotFirstFrame = false;
+                    bool openAbandoned = false;
                     var ffmpg = new FFMpegFunc();
                     int ret = ffmpg.Init();
                     if (ret != 0)
@@ -621,11 +665,12 @@ namespace LetsNumViewer
                         ffmpgFileOpenThread.Name = "FFmpgFileOpenThread";
                         FFmpgFileOpenThreadDone = false;
                         FFmpgFileOpenThreadRet = -1;
+                        FFmpgFileOpening = ffmpg;
                         ffmpgFileOpenThread.Start(ffmpg);
                         var t0 = DateTime.Now;
                         // Polls every 100 ms; the loop ends early on a stop request, and after ten
                         // seconds the open is given up and the still-running open thread is left
-                        // to finish on its own.
+                        // to finish and close on its own.
                         while (!FFmpgFileOpenThreadDone && !ProcNewFrameThreadStop)
                         {
                             if (DateTime.Now.Subtract(t0).TotalSeconds.CompareTo(10) >= 0)
@@ -638,7 +683,12 @@ namespace LetsNumViewer
                         // The open result is read back here; if the open has not completed, this
                         // is the -1 preset before the thread started, so a timeout is handled the
                         // same way as an open failure.
-                        ret = FFmpgFileOpenThreadRet;
+                        lock (FFmpgFileOpenLock)
+                        {
+                            ret = FFmpgFileOpenThreadRet;
+                            openAbandoned = !FFmpgFileOpenThreadDone;
+                            FFmpgFileOpening = null;
+                        }
                         if (ret != 0)
                         {
                             switch (ret)
@@ -751,14 +801,18 @@ namespace LetsNumViewer
                     }
 
                     // 動画再生ファイルクローズ処理
-                    var ffmpgFileCloseThread = new Thread(FFmpgFileCloseThread)
+                    // A given-up open is closed by its own thread after it returns instead.
+                    if (!openAbandoned)
                     {
-                        Name = "FFmpgFileCloseThread"
-                    };
-                    // Closing runs on its own thread but is joined, so a new pass never opens
-                    // while the previous source is still being released.
-                    ffmpgFileCloseThread.Start(ffmpg);
-                    ffmpgFileCloseThread.Join();
+                        var ffmpgFileCloseThread = new Thread(FFmpgFileCloseThread)
+                        {
+                            Name = "FFmpgFileCloseThread"
+                        };
+                        // Closing runs on its own thread but is joined, so a new pass never opens
+                        // while the previous source is still being released.
+                        ffmpgFileCloseThread.Start(ffmpg);
+                        ffmpgFileCloseThread.Join();
+                    }
                     if (ProcNewFrameThreadStop == false)
                     {
                         GotFirstFrame = false;
@@ -2045,6 +2099,13 @@ namespace LetsNumViewer
                 keep.StartPoint = remove.StartPoint;
                 keep.FirstSeenTick = remove.FirstSeenTick;
             }
+            // 確定・通知済みを引き継ぎ、同じ車両を再び確定・通知しない
+            if (remove.State == TrackState.Confirmed && keep.State != TrackState.Confirmed)
+            {
+                keep.State = TrackState.Confirmed;
+                keep.MatchedGate = remove.MatchedGate;
+            }
+            keep.Notified |= remove.Notified;
             // より高確度の方へ変更
             if (remove.BestLikelihood > keep.BestLikelihood)
             {
@@ -2075,11 +2136,15 @@ namespace LetsNumViewer
             {
                 // 通知用フレームを複製して渡す
                 Bitmap srcFrame = null;
-                if (t.BestFrame != null)
+                // マージや削除で破棄されないようトラックのロック内で複製
+                lock (TrackLock)
                 {
-                    srcFrame = new Bitmap(t.BestFrame);
+                    if (t.BestFrame != null)
+                    {
+                        srcFrame = new Bitmap(t.BestFrame);
+                    }
                 }
-                else
+                if (srcFrame == null)
                 {
                     // 最大確度フレームがない場合は最新フレームをコピー
                     lock (FrameLock)

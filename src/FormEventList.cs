@@ -294,11 +294,19 @@ namespace LetsNumViewer
                 {
                     ComboKind.Text = FilterLoad.Kind;
                 }
+                TextId.Text = FilterLoad.Id;
+                TextRegion.Text = FilterLoad.Region;
+                TextClass.Text = FilterLoad.CarClass;
+                TextKana.Text = FilterLoad.Kana;
+                TextSerial.Text = FilterLoad.Serial;
+                ComboManualy.SelectedIndex = FilterLoad.Manualy;
+                ComboChanged.SelectedIndex = FilterLoad.Changed;
+                TextCompany.Text = FilterLoad.Company;
+                TextName.Text = FilterLoad.Name;
+                TextNote.Text = FilterLoad.Note;
 
-                // Only the time, entry/exit, gate and kind values were pushed into controls above.
-                // Since ButtonLoad_Click rebuilds FilterLoad from the controls, the other text
-                // fields of a supplied Filter are replaced by the text boxes' contents, and
-                // Manualy and Changed are replaced by the combos' indices.
+                // ButtonLoad_Click rebuilds FilterLoad from the controls, which now hold every
+                // condition of the supplied Filter.
                 ButtonLoad_Click(null, null);
             }
             catch (Exception err)
@@ -494,8 +502,12 @@ namespace LetsNumViewer
                     // The snapshot is looked up again by event time and gate, and the plate crop
                     // is cut from it using the event's ObjRect.
                     Bitmap bmp = EventLog.GetSnapshot(info.Time, info.Gate);
+                    Bitmap bmpNum = EventLog.GetNumBmp(bmp, info.ObjRect);
+                    // 前の画像は破棄してから差し替える
+                    PictureRcgSnapshot.Image?.Dispose();
+                    PictureRcgNumber.Image?.Dispose();
                     PictureRcgSnapshot.Image = bmp;
-                    PictureRcgNumber.Image = EventLog.GetNumBmp(bmp, info.ObjRect);
+                    PictureRcgNumber.Image = bmpNum;
                     // History and correction are offered for every selected event.
                     ButtonHistory.Visible = true;
                     ButtonNumEdit.Visible = true;
@@ -505,6 +517,8 @@ namespace LetsNumViewer
                 {
                     LabelRcgNumInfo.Text = "";
                     UcNum.Clear();
+                    PictureRcgSnapshot.Image?.Dispose();
+                    PictureRcgNumber.Image?.Dispose();
                     PictureRcgSnapshot.Image = PictureRcgNumber.Image = null;
                     ButtonHistory.Visible = false;
                     ButtonNumEdit.Visible = false;
@@ -564,8 +578,8 @@ namespace LetsNumViewer
                 NumberInfo num = info.GetNum();
                 // The snapshot and plate crop are loaded fresh for the edit dialog instead of
                 // taking them from the picture boxes.
-                Bitmap bmp = EventLog.GetSnapshot(info.Time, info.Gate);
-                Bitmap bmpNum = EventLog.GetNumBmp(bmp, info.ObjRect);
+                using (Bitmap bmp = EventLog.GetSnapshot(info.Time, info.Gate))
+                using (Bitmap bmpNum = EventLog.GetNumBmp(bmp, info.ObjRect))
                 using (FormEditNum frm = new FormEditNum(num, bmp, bmpNum))
                 {
                     if (frm.ShowDialog().Equals(DialogResult.OK))
@@ -662,7 +676,7 @@ namespace LetsNumViewer
         /// </summary>
         /// <param name="sender">送信元</param>
         /// <param name="e">イベント</param>
-        private void ButtonAdd_Click(object sender, EventArgs e)
+        private async void ButtonAdd_Click(object sender, EventArgs e)
         {
             try
             {
@@ -670,9 +684,12 @@ namespace LetsNumViewer
                 {
                     if (frm.ShowDialog().Equals(DialogResult.OK))
                     {
-                        // No bitmap is passed for a manually added event. Every handler attached
-                        // to the event is invoked, and the list is reloaded after the message.
-                        AddEventAction?.Invoke(frm.Info, null);
+                        // No bitmap is passed for a manually added event. Each attached handler is
+                        // awaited in turn, and the list is reloaded after the message.
+                        foreach (Func<EventLog.LogInfo, Bitmap, Task> add in AddEventAction?.GetInvocationList() ?? new Delegate[0])
+                        {
+                            await add(frm.Info, null);
+                        }
                         _ = MessageBox.Show("イベントを登録しました。", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         ButtonLoad_Click(null, null);
                     }

@@ -65,6 +65,9 @@ namespace LetsNumViewer
 
 		public AplSet.CameraConnectSet CamCon { get; private set; }
 
+		// 接続テスト中
+		private bool Connecting;
+
 		public FormSetCamCon(AplSet.CameraConnectSet camCon, int ch)
 		{
 			InitializeComponent();
@@ -88,7 +91,7 @@ namespace LetsNumViewer
 		{
 			try
 			{
-				ButtonConnect.Enabled = (ButtonOK.Enabled = !string.IsNullOrEmpty(TextIP.Text));
+				ButtonConnect.Enabled = (ButtonOK.Enabled = !string.IsNullOrEmpty(TextIP.Text)) && !Connecting;
 			}
 			catch (Exception ex)
 			{
@@ -131,6 +134,7 @@ namespace LetsNumViewer
 			base.Cursor = Cursors.WaitCursor;
 			// Disabled while the request runs so a second click cannot start an overlapping test.
 			ButtonConnect.Enabled = false;
+			Connecting = true;
 			try
 			{
 				using (HttpClient client = new HttpClient())
@@ -166,6 +170,7 @@ namespace LetsNumViewer
 			finally
 			{
 				base.Cursor = Cursors.Default;
+				Connecting = false;
 				// Re-reads the IP box, because the user may have edited it during the await.
 				ButtonConnect.Enabled = !string.IsNullOrWhiteSpace(TextIP.Text);
 			}

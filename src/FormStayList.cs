@@ -1,6 +1,6 @@
 /*
  * Shows vehicles still on site in a list and lets staff filter, inspect and act on them. SetFilter
- * optionally hands in a Filter before the form shows. Load pushes part of that Filter into the
+ * optionally hands in a Filter before the form shows. Load pushes that Filter into the
  * controls and runs ButtonLoad_Click. ButtonLoad_Click reads every control back into the same
  * Filter, takes EventLog.GetStayLogs, drops rows by text, flag and time-on-site tests, and hands
  * the rest to UpdateEvetList. Picking one row fills the detail pane and UcNum, which the history
@@ -21,7 +21,7 @@ namespace LetsNumViewer
     {
         /// <summary>
         /// Raised once per selected row by ButtonExit_Click, with a newly built log entry and a
-        /// null bitmap. The Task it returns is not awaited here.
+        /// null bitmap. Each handler's Task is awaited before the next row.
         /// </summary>
         public event Func<EventLog.LogInfo, Bitmap?, Task>? AddEventAction;
         /// <summary>
@@ -196,6 +196,16 @@ namespace LetsNumViewer
                         ComboKind.Text = FilterLoad.Kind;
                     }
                 }
+                TextId.Text = FilterLoad.Id;
+                TextRegion.Text = FilterLoad.Region;
+                TextClass.Text = FilterLoad.CarClass;
+                TextKana.Text = FilterLoad.Kana;
+                TextSerial.Text = FilterLoad.Serial;
+                ComboManualy.SelectedIndex = FilterLoad.Manualy;
+                ComboChanged.SelectedIndex = FilterLoad.Changed;
+                TextCompany.Text = FilterLoad.Company;
+                TextName.Text = FilterLoad.Name;
+                TextNote.Text = FilterLoad.Note;
 
                 // The handler ignores sender and e, so nulls are passed.
                 ButtonLoad_Click(null, null);
@@ -390,8 +400,12 @@ namespace LetsNumViewer
                     // The snapshot is looked up by entry time and gate, and the plate image is cut
                     // from it with ObjRect.
                     var bmpShot = EventLog.GetSnapshot(info.Time, info.Gate);
+                    var bmpNum = EventLog.GetNumBmp(bmpShot, info.ObjRect);
+                    // 前の画像は破棄してから差し替える
+                    PictureRcgSnapshot.Image?.Dispose();
+                    PictureRcgNumber.Image?.Dispose();
                     PictureRcgSnapshot.Image = bmpShot;
-                    PictureRcgNumber.Image = EventLog.GetNumBmp(bmpShot, info.ObjRect);
+                    PictureRcgNumber.Image = bmpNum;
 
                     ButtonHistory.Visible = true;
                     ButtonNumEdit.Visible = true;
@@ -402,6 +416,8 @@ namespace LetsNumViewer
                 {
                     LabelRcgNumInfo.Text = "";
                     UcNum.Clear();
+                    PictureRcgSnapshot.Image?.Dispose();
+                    PictureRcgNumber.Image?.Dispose();
                     PictureRcgSnapshot.Image = PictureRcgNumber.Image = null;
 
                     ButtonHistory.Visible = false;
@@ -443,8 +459,8 @@ namespace LetsNumViewer
                 // PictureBox.
                 var info = (EventLog.LogInfo)ListViewEvent.SelectedItems[0].Tag!;
                 var num = info.GetNum();
-                var bmpSock = EventLog.GetSnapshot(info.Time, info.Gate)!;
-                var bmpNum = EventLog.GetNumBmp(bmpSock, info.ObjRect)!;
+                using var bmpSock = EventLog.GetSnapshot(info.Time, info.Gate)!;
+                using var bmpNum = EventLog.GetNumBmp(bmpSock, info.ObjRect)!;
 
                 using var frm = new FormEditNum(num, bmpSock, bmpNum);
                 if (frm.ShowDialog().Equals(DialogResult.OK))
@@ -499,7 +515,7 @@ namespace LetsNumViewer
             catch (Exception ex) { CommonFunc.ShowErrMsgBox(ex); }
         }
 
-        private void ButtonExit_Click(object sender, EventArgs e)
+        private async void ButtonExit_Click(object sender, EventArgs e)
         {
             try
             {
@@ -520,7 +536,10 @@ namespace LetsNumViewer
                         // The car is matched again by plate instead of being copied from the entry
                         // record.
                         info.Car = CarFunc.GetMatchedCar(info.GetNum());
-                        AddEventAction?.Invoke(info, null);
+                        foreach (Func<EventLog.LogInfo, Bitmap?, Task> add in AddEventAction?.GetInvocationList() ?? new Delegate[0])
+                        {
+                            await add(info, null);
+                        }
 
                         // Pauses between records, each of which takes its Time from DateTime.Now.
                         Thread.Sleep(1);

@@ -37,7 +37,8 @@ namespace LetsNumViewer {
                 var st = value.Replace('.', '0').Replace(",", " ").Replace("、", " ").Replace("・", " ");
                 var m = Regex.Match(st, exp);
                 if (m.Success) {
-                    Region = m.Groups["region"].Value;
+                    // 地域名の後ろの空白は\D*に含まれるため除く
+                    Region = m.Groups["region"].Value.TrimEnd();
                     CarClass = m.Groups["class"].Value;
                     Kana = m.Groups["kana"].Value;
                     Serial = int.Parse(m.Groups["serial"].Value);

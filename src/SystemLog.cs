@@ -146,13 +146,14 @@ namespace LetsNumViewer
             var logs = new List<(DateTime dt, Kind kind, string msg)>();
 
             var dir = Path.Combine(Application.StartupPath, "Log", "System");
-            // In all mode every Log_*.txt file is read in directory order. Otherwise one name is
-            // built per calendar day from start to end and only existing files are kept. A start
-            // at 10:00 and an end at 09:00 two days later gives Days=2, Range(0,3) and three
-            // names. An end on the day before the start gives count 0 and no files.
+            // In all mode every Log_*.txt file is read in directory order, and none before the
+            // folder exists. Otherwise one name is built per calendar day from start to end and
+            // only existing files are kept. A start at 10:00 and an end at 09:00 two days later
+            // gives Days=2, Range(0,3) and three names. An end on any day before the start gives
+            // count 0 and no files.
             var files = dtAll ?
-                Directory.GetFiles(dir, "Log_*.txt") :
-                Enumerable.Range(0, (dtEnd.Date - dtStart.Date).Days + 1)
+                (Directory.Exists(dir) ? Directory.GetFiles(dir, "Log_*.txt") : new string[0]) :
+                Enumerable.Range(0, Math.Max(0, (dtEnd.Date - dtStart.Date).Days + 1))
                 .Select(d => Path.Combine(dir, $"Log_{dtStart.Date.AddDays(d):yyyyMMdd}.txt"))
                 .Where(File.Exists);
 

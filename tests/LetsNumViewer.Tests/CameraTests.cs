@@ -56,9 +56,9 @@ namespace LetsNumViewer.Tests
             using (var p = Process.Start(new ProcessStartInfo("ffmpeg",
                 "-nostdin -v error -f lavfi -i testsrc=size=320x240:rate=25:duration=6 -pix_fmt yuv420p Camera/rec.mp4") { UseShellExecute = false }))
             { p.WaitForExit(); }
-            // ナンバーが 3.2 秒から右上へ動く（幅 4000/10000 × 320 = 128 px）
-            File.WriteAllLines(Path.Combine(dir, "Camera", "rec.meta"), Enumerable.Range(0, 5).Select(i =>
-                $"{3.2 + i * 0.4:0.0}\t<tt:MetadataStream xmlns:tt=\"http://www.onvif.org/ver10/schema\"><tt:VideoAnalytics><tt:Frame UtcTime=\"2026-12-18T10:00:03.4Z\"><tt:Object ObjectId=\"1\"><tt:Appearance><tt:Shape>" +
+            // ナンバーが 3.2 秒から右上へ動く（幅 4000/10000 × 320 = 128 px）。5.2 秒からカメラが同じ車両に別の ID を振る
+            File.WriteAllLines(Path.Combine(dir, "Camera", "rec.meta"), Enumerable.Range(0, 7).Select(i =>
+                $"{3.2 + i * 0.4:0.0}\t<tt:MetadataStream xmlns:tt=\"http://www.onvif.org/ver10/schema\"><tt:VideoAnalytics><tt:Frame UtcTime=\"2026-12-18T10:00:03.4Z\"><tt:Object ObjectId=\"{(i < 5 ? 1 : 2)}\"><tt:Appearance><tt:Shape>" +
                 $"<tt:BoundingBox left=\"{1000 + i * 500}\" top=\"{6000 - i * 500}\" right=\"{5000 + i * 500}\" bottom=\"{7000 - i * 500}\"/></tt:Shape>" +
                 "<tt:LicensePlateInfo><tt:PlateNumber>品川300あ1234</tt:PlateNumber><tt:Likelihood>1.0</tt:Likelihood></tt:LicensePlateInfo></tt:Appearance></tt:Object></tt:Frame></tt:VideoAnalytics></tt:MetadataStream>"));
 
@@ -73,9 +73,12 @@ namespace LetsNumViewer.Tests
                 form.Controls.Add(view);
                 form.Show();
                 CamViewControl.PlateTrack track = null;
-                view.PlateConfirmed += (v, bmp, t) => { bmp?.Dispose(); track = t; };
+                int confirmed = 0;
+                view.PlateConfirmed += (v, bmp, t) => { bmp?.Dispose(); track = t; confirmed++; };
                 var connect = view.ConnectCamAsync();
                 Pump(() => connect.IsCompleted && track != null, 15);
+                Pump(() => false, 3);
+                Assert.Equal(1, confirmed);
 
                 Assert.Equal("品川300あ1234", track?.PlateNumber);
                 Assert.Equal("正門", track.MatchedGate.Name);

@@ -125,6 +125,9 @@ namespace LetsNumViewer.Tests
             Assert.Equal(new[] { "社用", "来客" }, CarFunc.GetKinds());
             Assert.Equal("A社", CarFunc.GetMatchedCar(Num("品川", 1234))?.Company);
             Assert.Null(CarFunc.GetMatchedCar(Num("大阪", 1234)));
+            var spaced = new NumberInfo();
+            spaced.SetNum("品川 500 あ 1234");
+            Assert.Equal("A社", CarFunc.GetMatchedCar(spaced)?.Company);
             AplSet.Xd.Verify.Region = false;
             Assert.Equal("A社", CarFunc.GetMatchedCar(Num("大阪", 1234))?.Company);
         }
@@ -151,6 +154,13 @@ namespace LetsNumViewer.Tests
                 row.Selected = true;
                 Assert.Equal(new Size(60, 20), ((PictureBox)Find("PictureRcgNumber")).Image.Size);
                 Assert.Equal(1234, ((UCNumber)Find("PanelUCNum").Controls[0]).Info.Serial);
+            }
+            using (var frm = new FormEventList())
+            {
+                frm.SetFilter(new FormEventList.Filter { Serial = "5678" });
+                frm.Show();
+                var row = Assert.Single(((ListView)frm.Controls.Find("ListViewEvent", true)[0]).Items.Cast<ListViewItem>());
+                Assert.Equal("南門", row.SubItems[2].Text);
             }
         }
     }

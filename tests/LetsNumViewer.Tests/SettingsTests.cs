@@ -16,7 +16,9 @@ namespace LetsNumViewer.Tests
         public void SystemLogIsReadBackByKind()
         {
             var t = new DateTime(2001, 2, 3, 10, 0, 0);
-            File.Delete(Path.Combine(Application.StartupPath, "Log", "System", "Log_20010203.txt"));
+            var dir = Path.Combine(Application.StartupPath, "Log", "System");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Assert.Empty(SystemLog.ReadLogs(true, t, t, null));
             SystemLog.Write(t, SystemLog.Kind.Information, "起動");
             SystemLog.Write(t.AddSeconds(1), SystemLog.Kind.Error, "a,\"b\"\r\nc");
             Assert.True(File.Exists(Path.Combine(Application.StartupPath, "Log", "System", "Log_20010203.txt")));
@@ -26,6 +28,7 @@ namespace LetsNumViewer.Tests
             var all = SystemLog.ReadLogs(false, t.Date, t.Date.AddDays(1), (SystemLog.Kind)(-1));
             Assert.Equal(new[] { SystemLog.Kind.Information, SystemLog.Kind.Error }, all.Select(l => l.kind).ToArray());
             Assert.Empty(SystemLog.ReadLogs(false, t.AddSeconds(2), t.Date.AddDays(1), null));
+            Assert.Empty(SystemLog.ReadLogs(false, t, t.AddDays(-2), null));
         }
 
         [Fact]
