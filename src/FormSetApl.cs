@@ -190,7 +190,7 @@ namespace LetsNumViewer
         /// Loads the saved settings, fills the form, and then enables editing only for an
         /// administrator. The Cancel button and the system log tab stay usable for everyone.
         /// </summary>
-        private void FormAplSet_Load(object sender, EventArgs e)
+        private void FormSetApl_Load(object sender, EventArgs e)
         {
             try
             {
@@ -204,7 +204,7 @@ namespace LetsNumViewer
                 // and OK buttons to the login user's Admin flag.
                 ButtonImport.Enabled = ButtonExport.Enabled = ButtonApply.Enabled = ButtonOK.Enabled =
                     GroupAlert.Enabled = GroupGate.Enabled = GroupStay.Enabled = GroupEventLog.Enabled = GroupStayClear.Enabled =
-                    GroupCamera.Enabled = GroupVerify.Enabled = ButtonOK.Enabled = UserFunc.LoginUser.Admin;
+                    GroupCamera.Enabled = GroupVerify.Enabled = UserFunc.LoginUser.Admin;
 
                 //起動時は今日のログをセット
                 ButtonSysLogToday_Click(null, null);
@@ -233,7 +233,7 @@ namespace LetsNumViewer
             Verify = Setting.Verify ?? new AplSet.VerifySet();
 
             /* 通信 */
-            CamCons = this.CamCons = Setting.CamCons?.Select(x => x.Clone())?.ToList() ?? new List<AplSet.CameraConnectSet>();
+            CamCons = Setting.CamCons?.Select(x => x.Clone())?.ToList() ?? new List<AplSet.CameraConnectSet>();
             // Makes the camera list exactly eight channels long. For example, three saved entries
             // get five blank CameraConnectSet entries added after them, and ten saved entries lose
             // the last two.
@@ -704,9 +704,9 @@ namespace LetsNumViewer
             try
             {
                 NumericUpDown nud = sender as NumericUpDown;
-                bool enable = new List<TextBox>(nud.Controls.OfType<TextBox>()).First().SelectionLength > 0;
+                bool hasSelection = nud.Controls.OfType<TextBox>().First().SelectionLength > 0;
 
-                if (!(enable ||
+                if (!(hasSelection ||
                     (char.IsDigit(e.KeyChar) && nud.Text.Length < 8) ||
                     e.KeyChar == 0x08))
                 {
@@ -726,7 +726,7 @@ namespace LetsNumViewer
                 NumericUpDown nud = (NumericUpDown)sender;
                 if (string.IsNullOrWhiteSpace(nud.Text))
                 {
-                    new List<TextBox>(nud.Controls.OfType<TextBox>()).First().Text = nud.Value.ToString();
+                    nud.Controls.OfType<TextBox>().First().Text = nud.Value.ToString();
                 }
             }
             catch (Exception ex)
@@ -775,18 +775,18 @@ namespace LetsNumViewer
             ListViewSysLog.BeginUpdate();
             try
             {
-                bool useDate = !CheckSysLogTime.Checked;
+                bool allDates = !CheckSysLogTime.Checked;
                 DateTime start = DateTimeSysLogStart.Value;
                 // The picker has one-second resolution. Adding 999 ms makes an end of 23:59:59
                 // also cover entries stamped 23:59:59.500.
                 DateTime end = DateTimeSysLogEnd.Value.AddMilliseconds(999);
                 // Combo index 1 maps to Information, 2 to Error and 3 to Exception. Index 0 (All)
                 // maps to -1, which is cast to SystemLog.Kind and passed to ReadLogs.
-                int ki = ComboSysLogKind.SelectedIndex == 1 ? (int)SystemLog.Kind.Information :
+                int kind = ComboSysLogKind.SelectedIndex == 1 ? (int)SystemLog.Kind.Information :
                     (ComboSysLogKind.SelectedIndex == 2 ? (int)SystemLog.Kind.Error :
                     (ComboSysLogKind.SelectedIndex == 3 ? (int)SystemLog.Kind.Exception : -1));
 
-                foreach (var log in SystemLog.ReadLogs(useDate, start, end, (SystemLog.Kind)ki))
+                foreach (var log in SystemLog.ReadLogs(allDates, start, end, (SystemLog.Kind)kind))
                 {
                     ListViewItem item = new ListViewItem(string.Format("{0:yyyy/MM/dd HH:mm:ss}", log.time));
                     item.SubItems.Add(log.kind == SystemLog.Kind.Information ? "情報" : (log.kind == SystemLog.Kind.Error ? "エラー" : (log.kind == SystemLog.Kind.Exception ? "例外" : "")));
@@ -954,10 +954,10 @@ namespace LetsNumViewer
                 // Keeps the date part of the old StayTime and replaces only its time of day with
                 // the picker's.
                 Setting.StayTime = Setting.StayTime.Date + DateTimeStayTime.Value.TimeOfDay;
-                int ml = (int)NumEventLog.Value;
+                int logMax = (int)NumEventLog.Value;
                 // Clamps the limit to 1000–99999999, the same range as the control's Minimum and
                 // Maximum. For example, 500 becomes 1000.
-                Setting.EventLogMax = ml < 1000 ? 1000 : (ml > 99999999 ? 99999999 : ml);
+                Setting.EventLogMax = logMax < AplSet.EventLogMaxLimitLow ? AplSet.EventLogMaxLimitLow : (logMax > AplSet.EventLogMaxLimitUp ? AplSet.EventLogMaxLimitUp : logMax);
                 Setting.StayClear = stayClear;
                 /* 認証設定 */
                 Setting.Verify = Verify;
@@ -1932,7 +1932,7 @@ namespace LetsNumViewer
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             Text = "アプリケーション設定";
-            Load += new EventHandler(FormAplSet_Load);
+            Load += new EventHandler(FormSetApl_Load);
             TabControlMain.ResumeLayout(false);
             TabAlert.ResumeLayout(false);
             GroupAlert.ResumeLayout(false);

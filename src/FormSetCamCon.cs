@@ -25,7 +25,7 @@ namespace LetsNumViewer
 
 		private Button ButtonOK;
 
-		private Label LblWebPortGuid;
+		private Label LblWebPortGuide;
 
 		private NumericUpDown NumWebPort;
 
@@ -33,7 +33,7 @@ namespace LetsNumViewer
 
 		private Button BtnPass;
 
-		private Label LblRtspPortGuid;
+		private Label LblRtspPortGuide;
 
 		private NumericUpDown NumRtspPort;
 
@@ -57,7 +57,7 @@ namespace LetsNumViewer
 
 		private Label LblStream;
 
-		private Label LblStreamGuid;
+		private Label LblStreamGuide;
 
 		private Label LblName;
 
@@ -87,7 +87,7 @@ namespace LetsNumViewer
 			TextPass.Text = CamCon.Pass;
 		}
 
-		private void TxtBoxIP_TextChanged(object sender, EventArgs e)
+		private void TextIP_TextChanged(object sender, EventArgs e)
 		{
 			try
 			{
@@ -144,7 +144,7 @@ namespace LetsNumViewer
 					// "YTpi". Characters outside ASCII are sent as '?'.
 					string userPass = Convert.ToBase64String(Encoding.ASCII.GetBytes(TextUser.Text + ":" + TextPass.Text));
 					client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", userPass);
-					HttpResponseMessage responseMessage = await client.GetAsync($"{$"http://{TextIP.Text}:{(int)NumWebPort.Value}"}/");
+					HttpResponseMessage responseMessage = await client.GetAsync($"http://{TextIP.Text}:{(int)NumWebPort.Value}/");
 					if (responseMessage.IsSuccessStatusCode)
 					{
 						MessageBox.Show("接続成功しました。", base.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -155,9 +155,9 @@ namespace LetsNumViewer
 					}
 				}
 			}
-			catch (HttpRequestException ex2)
+			catch (HttpRequestException ex)
 			{
-				MessageBox.Show("接続失敗しました。\r\n" + ex2.Message, base.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show("接続失敗しました。\r\n" + ex.Message, base.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			catch (TaskCanceledException)
 			{
@@ -210,11 +210,11 @@ namespace LetsNumViewer
 		{
 			this.ButtonCancel = new System.Windows.Forms.Button();
 			this.ButtonOK = new System.Windows.Forms.Button();
-			this.LblWebPortGuid = new System.Windows.Forms.Label();
+			this.LblWebPortGuide = new System.Windows.Forms.Label();
 			this.NumWebPort = new System.Windows.Forms.NumericUpDown();
 			this.LblWebPort = new System.Windows.Forms.Label();
 			this.BtnPass = new System.Windows.Forms.Button();
-			this.LblRtspPortGuid = new System.Windows.Forms.Label();
+			this.LblRtspPortGuide = new System.Windows.Forms.Label();
 			this.NumRtspPort = new System.Windows.Forms.NumericUpDown();
 			this.LblPass = new System.Windows.Forms.Label();
 			this.LblUser = new System.Windows.Forms.Label();
@@ -226,7 +226,7 @@ namespace LetsNumViewer
 			this.ButtonConnect = new System.Windows.Forms.Button();
 			this.TextStream = new System.Windows.Forms.TextBox();
 			this.LblStream = new System.Windows.Forms.Label();
-			this.LblStreamGuid = new System.Windows.Forms.Label();
+			this.LblStreamGuide = new System.Windows.Forms.Label();
 			this.LblName = new System.Windows.Forms.Label();
 			this.TextName = new System.Windows.Forms.TextBox();
 			((System.ComponentModel.ISupportInitialize)this.NumWebPort).BeginInit();
@@ -249,13 +249,13 @@ namespace LetsNumViewer
 			this.ButtonOK.Text = "OK";
 			this.ButtonOK.UseVisualStyleBackColor = true;
 			this.ButtonOK.Click += new System.EventHandler(ButtonOK_Click);
-			this.LblWebPortGuid.AutoSize = true;
-			this.LblWebPortGuid.ForeColor = System.Drawing.Color.Red;
-			this.LblWebPortGuid.Location = new System.Drawing.Point(185, 76);
-			this.LblWebPortGuid.Name = "LblWebPortGuid";
-			this.LblWebPortGuid.Size = new System.Drawing.Size(154, 18);
-			this.LblWebPortGuid.TabIndex = 0;
-			this.LblWebPortGuid.Text = "※デフォルト値は80です。";
+			this.LblWebPortGuide.AutoSize = true;
+			this.LblWebPortGuide.ForeColor = System.Drawing.Color.Red;
+			this.LblWebPortGuide.Location = new System.Drawing.Point(185, 76);
+			this.LblWebPortGuide.Name = "LblWebPortGuide";
+			this.LblWebPortGuide.Size = new System.Drawing.Size(154, 18);
+			this.LblWebPortGuide.TabIndex = 0;
+			this.LblWebPortGuide.Text = "※デフォルト値は80です。";
 			this.NumWebPort.Location = new System.Drawing.Point(88, 74);
 			this.NumWebPort.Maximum = new decimal(new int[4] { 65535, 0, 0, 0 });
 			this.NumWebPort.Name = "NumWebPort";
@@ -277,13 +277,13 @@ namespace LetsNumViewer
 			this.BtnPass.KeyUp += new System.Windows.Forms.KeyEventHandler(BtnPass_KeyUp);
 			this.BtnPass.MouseDown += new System.Windows.Forms.MouseEventHandler(BtnPass_MouseDown);
 			this.BtnPass.MouseUp += new System.Windows.Forms.MouseEventHandler(BtnPass_MouseUp);
-			this.LblRtspPortGuid.AutoSize = true;
-			this.LblRtspPortGuid.ForeColor = System.Drawing.Color.Red;
-			this.LblRtspPortGuid.Location = new System.Drawing.Point(185, 107);
-			this.LblRtspPortGuid.Name = "LblRtspPortGuid";
-			this.LblRtspPortGuid.Size = new System.Drawing.Size(161, 18);
-			this.LblRtspPortGuid.TabIndex = 0;
-			this.LblRtspPortGuid.Text = "※デフォルト値は554です。";
+			this.LblRtspPortGuide.AutoSize = true;
+			this.LblRtspPortGuide.ForeColor = System.Drawing.Color.Red;
+			this.LblRtspPortGuide.Location = new System.Drawing.Point(185, 107);
+			this.LblRtspPortGuide.Name = "LblRtspPortGuide";
+			this.LblRtspPortGuide.Size = new System.Drawing.Size(161, 18);
+			this.LblRtspPortGuide.TabIndex = 0;
+			this.LblRtspPortGuide.Text = "※デフォルト値は554です。";
 			this.NumRtspPort.Location = new System.Drawing.Point(88, 105);
 			this.NumRtspPort.Maximum = new decimal(new int[4] { 65535, 0, 0, 0 });
 			this.NumRtspPort.Name = "NumRtspPort";
@@ -323,7 +323,7 @@ namespace LetsNumViewer
 			this.TextIP.Name = "TextIP";
 			this.TextIP.Size = new System.Drawing.Size(258, 25);
 			this.TextIP.TabIndex = 2;
-			this.TextIP.TextChanged += new System.EventHandler(TxtBoxIP_TextChanged);
+			this.TextIP.TextChanged += new System.EventHandler(TextIP_TextChanged);
 			this.LblIP.AutoSize = true;
 			this.LblIP.Location = new System.Drawing.Point(12, 46);
 			this.LblIP.Name = "LblIP";
@@ -350,13 +350,13 @@ namespace LetsNumViewer
 			this.LblStream.Size = new System.Drawing.Size(52, 18);
 			this.LblStream.TabIndex = 0;
 			this.LblStream.Text = "Stream";
-			this.LblStreamGuid.AutoSize = true;
-			this.LblStreamGuid.ForeColor = System.Drawing.Color.Red;
-			this.LblStreamGuid.Location = new System.Drawing.Point(244, 139);
-			this.LblStreamGuid.Name = "LblStreamGuid";
-			this.LblStreamGuid.Size = new System.Drawing.Size(189, 18);
-			this.LblStreamGuid.TabIndex = 0;
-			this.LblStreamGuid.Text = "※デフォルト値はstream1です。";
+			this.LblStreamGuide.AutoSize = true;
+			this.LblStreamGuide.ForeColor = System.Drawing.Color.Red;
+			this.LblStreamGuide.Location = new System.Drawing.Point(244, 139);
+			this.LblStreamGuide.Name = "LblStreamGuide";
+			this.LblStreamGuide.Size = new System.Drawing.Size(189, 18);
+			this.LblStreamGuide.TabIndex = 0;
+			this.LblStreamGuide.Text = "※デフォルト値はstream1です。";
 			this.LblName.AutoSize = true;
 			this.LblName.Location = new System.Drawing.Point(12, 15);
 			this.LblName.Name = "LblName";
@@ -375,17 +375,17 @@ namespace LetsNumViewer
 			base.ClientSize = new System.Drawing.Size(462, 287);
 			base.Controls.Add(this.LblName);
 			base.Controls.Add(this.TextName);
-			base.Controls.Add(this.LblStreamGuid);
+			base.Controls.Add(this.LblStreamGuide);
 			base.Controls.Add(this.LblStream);
 			base.Controls.Add(this.TextStream);
-			base.Controls.Add(this.LblWebPortGuid);
+			base.Controls.Add(this.LblWebPortGuide);
 			base.Controls.Add(this.NumWebPort);
 			base.Controls.Add(this.ButtonConnect);
 			base.Controls.Add(this.LblWebPort);
 			base.Controls.Add(this.ButtonCancel);
 			base.Controls.Add(this.BtnPass);
 			base.Controls.Add(this.ButtonOK);
-			base.Controls.Add(this.LblRtspPortGuid);
+			base.Controls.Add(this.LblRtspPortGuide);
 			base.Controls.Add(this.LblIP);
 			base.Controls.Add(this.NumRtspPort);
 			base.Controls.Add(this.TextIP);

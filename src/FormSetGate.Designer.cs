@@ -244,7 +244,7 @@ namespace LetsNumViewer
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "入退場設定";
-			this.Load += new System.EventHandler(this.FormEnterSet_Load);
+			this.Load += new System.EventHandler(this.FormSetGate_Load);
 			((System.ComponentModel.ISupportInitialize)(this.NumCh)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.PictureArea)).EndInit();
 			this.ResumeLayout(false);

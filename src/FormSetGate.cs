@@ -45,7 +45,7 @@ namespace LetsNumViewer
 		/// <summary>
 		/// コンストラクタ
 		/// </summary>
-		public FormSetGate(List<string> names, AplSet.GateSet set, Func<int, Bitmap> getSnapshot)
+		public FormSetGate(List<string> names, AplSet.GateSet gate, Func<int, Bitmap> getSnapshot)
 		{
 			InitializeComponent();
 
@@ -53,10 +53,10 @@ namespace LetsNumViewer
 			// 他の入退場リストを設定(重複チェック用)
 			Names = names;
 			// 入退場が未設定
-			if (set == null)
+			if (gate == null)
 				ModeAdd = true;	// 新規追加
 			else
-				Gate = set;		// 値を設定
+				Gate = gate;		// 値を設定
 			// ModeAdd is true only when no gate was passed, so Gate stays null in add mode and
 			// Load uses that to choose defaults.
 			this.Text = "ゲート設定" + (ModeAdd ? "追加" : "編集");
@@ -65,7 +65,7 @@ namespace LetsNumViewer
 		/// <summary>
 		/// フォームロード
 		/// </summary>
-		private void FormEnterSet_Load(object sender, EventArgs e)
+		private void FormSetGate_Load(object sender, EventArgs e)
 		{
 			try
 			{
