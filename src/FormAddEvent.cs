@@ -56,7 +56,7 @@ namespace LetsNumViewer
 			InitializeComponent();
 			// Empties the text InitializeComponent puts in the four plate boxes, so the dialog
 			// opens with them blank.
-			TextRegion.Text = (TextClass.Text = (TextKana.Text = (TextSerial.Text = "")));
+			TextRegion.Text = TextClass.Text = TextKana.Text = TextSerial.Text = "";
 			foreach (AplSet.GateSet gate in AplSet.Xd.Gates)
 			{
 				ComboGate.Items.Add(gate.Name);
@@ -89,14 +89,12 @@ namespace LetsNumViewer
 		{
 			try
 			{
-				EventLog.LogInfo info = Info;
-				DateTime value = DateTimeEvent.Value;
-				info.Time = value;
-				info.Gate = ComboGate.Text;
-				// Reads Info.Gate, which the line above has just set on the same object, so these
-				// two lines must stay in this order.
-				info.Enter = AplSet.GetGateEnter(Info.Gate);
-				info.Num = new NumberInfo
+				Info.Time = DateTimeEvent.Value;
+				Info.Gate = ComboGate.Text;
+				// Reads Info.Gate, which the line above has just set, so these two lines must
+				// stay in this order.
+				Info.Enter = AplSet.GetGateEnter(Info.Gate);
+				Info.Num = new NumberInfo
 				{
 					Region = TextRegion.Text,
 					CarClass = TextClass.Text,
@@ -104,7 +102,7 @@ namespace LetsNumViewer
 				};
 				// TryParse leaves Serial at 0 on empty or non-numeric text, so "12a" is stored as
 				// 0 without an error; MaxLength caps input at four characters.
-				int.TryParse(TextSerial.Text, out info.Num.Serial);
+				int.TryParse(TextSerial.Text, out Info.Num.Serial);
 				base.DialogResult = DialogResult.OK;
 			}
 			catch (Exception ex)

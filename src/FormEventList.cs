@@ -4,7 +4,7 @@
  * columns. On load, a Filter supplied through SetFilter (or a default one) is pushed into the
  * controls and ButtonLoad_Click runs. ButtonLoad_Click copies the controls back into that same
  * Filter, loads events through EventLog.Load, filters them in memory and rebuilds the list with
- * UpdateEvetList. Selecting a row fills the detail panel and UcNum, whose Info later drives the
+ * UpdateEventList. Selecting a row fills the detail panel and UcNum, whose Info later drives the
  * stay history and car registration. Number corrections and added events go out through
  * ChangeEventAction and AddEventAction, then the list is reloaded; export writes the rows
  * currently shown to xlsx (with a snapshot per row) or to CSV.
@@ -222,7 +222,7 @@ namespace LetsNumViewer
             ComboChanged.Items.Add("－");
             ComboChanged.SelectedIndex = 0;
 
-            // This column order fixes the sub-item order built in UpdateEvetList. The header texts
+            // This column order fixes the sub-item order built in UpdateEventList. The header texts
             // are also reused as the header rows of both export formats.
             ListViewEvent.Columns.Add("日時", 140);
             ListViewEvent.Columns.Add("入退場", 50);
@@ -444,9 +444,9 @@ namespace LetsNumViewer
                     return false;
                 }).ToList();
 
-                // UpdateEvetList clears the selection, so the detail panel is reset after every
+                // UpdateEventList clears the selection, so the detail panel is reset after every
                 // reload. The count label then reads the number of rows actually added.
-                UpdateEvetList(infos);
+                UpdateEventList(infos);
 
                 LabelCount.Text = $"{ListViewEvent.Items.Count}件";
             }
@@ -465,7 +465,7 @@ namespace LetsNumViewer
         {
             try
             {
-                // The Tag check also covers the call from UpdateEvetList with null arguments after
+                // The Tag check also covers the call from UpdateEventList with null arguments after
                 // a rebuild. That path leaves nothing selected, so the else branch empties the
                 // panel.
                 if (ListViewEvent.SelectedItems.Count > 0 && ListViewEvent.SelectedItems[0].Tag != null)
@@ -946,7 +946,7 @@ namespace LetsNumViewer
         /// イベント一覧の更新
         /// </summary>
         /// <param name="infos">イベント情報</param>
-        private void UpdateEvetList(List<EventLog.LogInfo> infos)
+        private void UpdateEventList(List<EventLog.LogInfo> infos)
         {
             try
             {

@@ -3,7 +3,7 @@
  * optionally hands in a Filter before the form shows. Load pushes that Filter into the
  * controls and runs ButtonLoad_Click. ButtonLoad_Click reads every control back into the same
  * Filter, takes EventLog.GetStayLogs, drops rows by text, flag and time-on-site tests, and hands
- * the rest to UpdateEvetList. Picking one row fills the detail pane and UcNum, which the history
+ * the rest to UpdateEventList. Picking one row fills the detail pane and UcNum, which the history
  * and registration buttons read. Plate edits and forced exits go out through ChangeEventAction and
  * AddEventAction, then the list reloads.
  */
@@ -126,7 +126,7 @@ namespace LetsNumViewer
             ComboChanged.Items.Add("－");
             ComboChanged.SelectedIndex = 0;
 
-            // The column order must match the SubItems order in UpdateEvetList.
+            // The column order must match the SubItems order in UpdateEventList.
             ListViewEvent.Columns.Add("入場日時", 140);
             ListViewEvent.Columns.Add("滞在時間", 110, HorizontalAlignment.Right);
             ListViewEvent.Columns.Add("入場ゲート", 100);
@@ -294,7 +294,7 @@ namespace LetsNumViewer
                     }
                 }
 
-                UpdateEvetList(logs);
+                UpdateEventList(logs);
 
                 // Counts the rows actually added to the ListView, which can fall short of logs if
                 // filling fails partway.
@@ -306,7 +306,7 @@ namespace LetsNumViewer
         /// <summary>
         /// リストを更新
         /// </summary>
-        private void UpdateEvetList(List<EventLog.LogInfo> infos)
+        private void UpdateEventList(List<EventLog.LogInfo> infos)
         {
             try
             {
@@ -459,10 +459,10 @@ namespace LetsNumViewer
                 // PictureBox.
                 var info = (EventLog.LogInfo)ListViewEvent.SelectedItems[0].Tag!;
                 var num = info.GetNum();
-                using var bmpSock = EventLog.GetSnapshot(info.Time, info.Gate)!;
-                using var bmpNum = EventLog.GetNumBmp(bmpSock, info.ObjRect)!;
+                using var bmpShot = EventLog.GetSnapshot(info.Time, info.Gate)!;
+                using var bmpNum = EventLog.GetNumBmp(bmpShot, info.ObjRect)!;
 
-                using var frm = new FormEditNum(num, bmpSock, bmpNum);
+                using var frm = new FormEditNum(num, bmpShot, bmpNum);
                 if (frm.ShowDialog().Equals(DialogResult.OK))
                 {
                     ChangeEventAction?.Invoke(info, frm.Info);
