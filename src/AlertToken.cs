@@ -39,9 +39,9 @@ namespace LetsNumViewer
                     // "yyyyMMdd".
                     return GetTime(key.Substring(5));
                 }
-                else if (Tokens.TryGetValue(key, out var tkFun))
+                else if (Tokens.TryGetValue(key, out var tokenFunc))
                 {
-                    return tkFun();
+                    return tokenFunc();
                 }
                 else
                 {

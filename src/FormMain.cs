@@ -195,12 +195,12 @@ namespace LetsNumViewer {
                 num.SetNum(track.PlateNumber);
                 var now = DateTime.Now;
                 // 同じナンバーを無効時間内に認証した場合は無視する(0は無効)
-                var invalid = AplSet.Xd.Verify.RcgInvalidTime;
-                RcgHistory.RemoveAll(r => (now - r.Time).TotalSeconds >= invalid);
+                var invalidTime = AplSet.Xd.Verify.RcgInvalidTime;
+                RcgHistory.RemoveAll(r => (now - r.Time).TotalSeconds >= invalidTime);
                 if (RcgHistory.Any(r => NumberFunc.Verify(r.Num, num))) {
                     return;
                 }
-                if (invalid > 0) {
+                if (invalidTime > 0) {
                     RcgHistory.Add((num, now));
                 }
                 var info = new EventLog.LogInfo {

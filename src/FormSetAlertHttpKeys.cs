@@ -139,7 +139,7 @@ namespace LetsNumViewer
                 }
                 else
                 {
-                    MessageBox.Show($"登録できる項目は最大{10}件までです。", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("登録できる項目は最大10件までです。", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
             catch (Exception ex)
@@ -156,9 +156,9 @@ namespace LetsNumViewer
 
                 // Add is enabled only when the last row has a key, so rows are added one after
                 // another and never past an empty one.
-                if (UCSets[UCSets.Count - 1].Tag is (string, string) fs)
+                if (UCSets[UCSets.Count - 1].Tag is (string, string) kv)
                 {
-                    ButtonAdd.Enabled = !string.IsNullOrEmpty(fs.Item1);
+                    ButtonAdd.Enabled = !string.IsNullOrEmpty(kv.Item1);
                 }
                 SetSampleText();
             }
@@ -200,9 +200,9 @@ namespace LetsNumViewer
                 // Focus moves to the row above, or to the first row.
                 UCSets[idx > 0 ? idx - 1 : 0].SetFocusKey();
 
-                if (UCSets[UCSets.Count - 1].Tag is (string, string) fs)
+                if (UCSets[UCSets.Count - 1].Tag is (string, string) kv)
                 {
-                    ButtonAdd.Enabled = !string.IsNullOrEmpty(fs.Item1);
+                    ButtonAdd.Enabled = !string.IsNullOrEmpty(kv.Item1);
                 }
                 SetSampleText();
             }
@@ -262,7 +262,7 @@ namespace LetsNumViewer
             {
                 // Keyed rows are joined with "&" in row order. Values are not required here.
                 TextSample.Text = string.Join("&", UCSets.Where(uc => uc.Tag is (string, string))
-                    .Select(uc => (ValueTuple<string, string>)uc.Tag)
+                    .Select(uc => ((string, string))uc.Tag)
                     .Where(kv => !string.IsNullOrEmpty(kv.Item1))
                     .Select(kv => HttpAlert.MakeQueryString(kv.Item1, kv.Item2))
                 );

@@ -101,8 +101,7 @@ namespace LetsNumViewer {
         private static HttpContent CreateContent(AplSet.AlertHttpSet set, EventLog.LogInfo info, Bitmap snapshot) {
             switch (set.ContentType) {
             case AplSet.AlertHttpContentType.Json:
-                var j = AlertToken.Replace(set.Text ?? "", info);
-                return new StringContent(j, Encoding.UTF8, "application/json");
+                return new StringContent(AlertToken.Replace(set.Text ?? "", info), Encoding.UTF8, "application/json");
             case AplSet.AlertHttpContentType.FormUrlEncoded:
                 var uf = set.UrlForms.Select(f => new KeyValuePair<string, string>(f.Name, AlertToken.Replace(f.Value ?? "", info)));
                 return new FormUrlEncodedContent(uf);
