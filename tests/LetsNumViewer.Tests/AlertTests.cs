@@ -121,7 +121,7 @@ namespace LetsNumViewer.Tests
             }
         }
 
-        /// <summary>Needs the real EventLog (fails against the shell, whose GetStayLogs is empty).</summary>
+        /// <summary>Goes through the real EventLog: the entry is saved, then found again by GetStayLogs.</summary>
         [Fact]
         public void LongStayAlertFiresOncePerStay()
         {
