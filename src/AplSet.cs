@@ -637,7 +637,7 @@ namespace LetsNumViewer
         /// 例：現在の時刻が10/27 08:00、起点の時刻が10:00、滞在保持日数が1の場合、取得される時刻は10/26 10:00となる
         /// </summary>
         /// <param name="tm">現在の時刻</param>
-        public static DateTime GetStayCalkBase(DateTime tm)
+        public static DateTime GetStayCalcBase(DateTime tm)
         {
             // Only the time of day of StayTime is used; its stored date is ignored. dt starts as
             // the current day's date at that time.

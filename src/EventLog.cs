@@ -120,7 +120,7 @@ namespace LetsNumViewer
         /// </summary>
         private static List<(DateTime day, string file)> GetDayFiles()
         {
-            var files = new List<(DateTime, string)>();
+            var files = new List<(DateTime day, string file)>();
             if (Directory.Exists(EventDir))
             {
                 foreach (var file in Directory.GetFiles(EventDir, "Event_*.xml"))
@@ -132,7 +132,7 @@ namespace LetsNumViewer
                     }
                 }
             }
-            return files.OrderBy(f => f.Item1).ToList();
+            return files.OrderBy(f => f.day).ToList();
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace LetsNumViewer
         public static List<LogInfo> GetStayLogs()
         {
             var stays = new List<LogInfo>();
-            var start = AplSet.GetStayCalkBase(DateTime.Now);
+            var start = AplSet.GetStayCalcBase(DateTime.Now);
             // Exits always follow their entry, so nothing before the retention start matters.
             foreach (var info in Load(false, start, DateTime.MaxValue))
             {

@@ -98,8 +98,7 @@ namespace LetsNumViewer
                     // nothing stays buffered between calls.
                     using (var sw = new StreamWriter(filePath, true, System.Text.Encoding.UTF8))
                     {
-                        var logLine = $"{time.ToString(DtFormat)},{kind},{EscapeCsv(msg)}";
-                        sw.WriteLine(logLine);
+                        sw.WriteLine($"{time.ToString(DtFormat)},{kind},{EscapeCsv(msg)}");
                     }
 
                     // The debug echo happens only after the line was written successfully.
@@ -143,7 +142,7 @@ namespace LetsNumViewer
             DateTime dtEnd,
             Kind? fKind)
         {
-            var logs = new List<(DateTime dt, Kind kind, string msg)>();
+            var logs = new List<(DateTime time, Kind kind, string text)>();
 
             var dir = Path.Combine(Application.StartupPath, "Log", "System");
             // In all mode every Log_*.txt file is read in directory order, and none before the
