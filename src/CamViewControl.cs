@@ -95,17 +95,17 @@ namespace LetsNumViewer
         /// </summary>
         private volatile bool ProcNewFrameThreadStop = true;
         private volatile bool ProcNewFrameThreadStopped = true;
-        // スレッドd_FFMpegFileOpen戻り値
-        private int FFmpgFileOpenThreadRet;
-        // スレッドfFFMpegFileOpen完了
-        private volatile bool FFmpgFileOpenThreadDone = true;
+        // スレッドFFMpegFileOpenThread戻り値
+        private int FFMpegFileOpenThreadRet;
+        // スレッドFFMpegFileOpenThread完了
+        private volatile bool FFMpegFileOpenThreadDone = true;
         /// <summary>
-        /// The open the reader still waits for, under FFmpgFileOpenLock. An open given up after ten
+        /// The open the reader still waits for, under FFMpegFileOpenLock. An open given up after ten
         /// seconds or on a stop is no longer this one, so it reports nothing to a later pass and
         /// closes its own source when it returns.
         /// </summary>
-        private FFMpegFunc FFmpgFileOpening;
-        private readonly object FFmpgFileOpenLock = new object();
+        private FFMpegFunc FFMpegFileOpening;
+        private readonly object FFMpegFileOpenLock = new object();
         // 初フレーム取得済み
         private volatile bool GotFirstFrame = false;
 
@@ -296,8 +296,7 @@ namespace LetsNumViewer
             14,
             FontStyle.Bold);
         /// <summary>
-        /// Two-second constant; the active timeout in UpdateTracks uses its own literal of the same
-        /// value.
+        /// Seconds without a detection after which UpdateTracks turns a track inactive.
         /// </summary>
         private const float ElapseTime = 2.0f;
         /// <summary>
@@ -435,7 +434,7 @@ namespace LetsNumViewer
                 camCon.IP,
                 camCon.RtspPort,
                 camCon.Stream);
-                /// カメラ接続
+                // カメラ接続
                 DoConnect = true;
                 // CameraConnect acts as an abort flag for the wait below; a disconnect that clears
                 // it ends the wait even if no frame ever arrives.
@@ -599,41 +598,41 @@ namespace LetsNumViewer
             ThreadProcNewFrame.Start();
         }
         /// <summary>
-        /// FFmpgファイルオープンスレッド開始
+        /// FFMpegファイルオープンスレッド開始
         /// </summary>
         /// <param name="arg"></param>
-        private void FFmpgFileOpenThread(object arg)
+        private void FFMpegFileOpenThread(object arg)
         {
-            var ffmpg = (FFMpegFunc)arg;
-            int ret = ffmpg.OpenFile(FFMpegFile);
-            lock (FFmpgFileOpenLock)
+            var ffmpeg = (FFMpegFunc)arg;
+            int ret = ffmpeg.OpenFile(FFMpegFile);
+            lock (FFMpegFileOpenLock)
             {
-                if (FFmpgFileOpening == ffmpg)
+                if (FFMpegFileOpening == ffmpeg)
                 {
-                    FFmpgFileOpenThreadRet = ret;
-                    FFmpgFileOpenThreadDone = true;
+                    FFMpegFileOpenThreadRet = ret;
+                    FFMpegFileOpenThreadDone = true;
                     return;
                 }
             }
             // 見捨てられたオープンは自分でクローズする
-            FFmpgFileCloseThread(ffmpg);
+            FFMpegFileCloseThread(ffmpeg);
         }
         /// <summary>
-        /// FFmpgファイルクローズスレッド開始
+        /// FFMpegファイルクローズスレッド開始
         /// </summary>
         /// <param name="arg"></param>
-        private void FFmpgFileCloseThread(object arg)
+        private void FFMpegFileCloseThread(object arg)
         {
-            var ffmpg = (FFMpegFunc)arg;
-            while (!ffmpg.ThreadStopped)
+            var ffmpeg = (FFMpegFunc)arg;
+            while (!ffmpeg.ThreadStopped)
             {
-                if (ffmpg.StopThread(100) == 0) { break; }
+                if (ffmpeg.StopThread(100) == 0) { break; }
             }
-            if (ffmpg.StopStreaming() != 0)
+            if (ffmpeg.StopStreaming() != 0)
             {
                 LogWrite("ストリーミング用メモリ解放時に例外が発生しました。");
             }
-            if (ffmpg.CloseFile() != 0)
+            if (ffmpeg.CloseFile() != 0)
             {
                 LogWrite("ファイルクローズ時に例外が発生しました。");
             }
@@ -652,8 +651,8 @@ namespace LetsNumViewer
                     // FFMpeg使用準備
                     GotFirstFrame = false;
                     bool openAbandoned = false;
-                    var ffmpg = new FFMpegFunc();
-                    int ret = ffmpg.Init();
+                    var ffmpeg = new FFMpegFunc();
+                    int ret = ffmpeg.Init();
                     if (ret != 0)
                     {
                         LogWrite("FFMpegの初期化に失敗しました。");
@@ -661,17 +660,17 @@ namespace LetsNumViewer
                     if (ret == 0)
                     {
                         // 動画ファイルオープン
-                        var ffmpgFileOpenThread = new Thread(FFmpgFileOpenThread);
-                        ffmpgFileOpenThread.Name = "FFmpgFileOpenThread";
-                        FFmpgFileOpenThreadDone = false;
-                        FFmpgFileOpenThreadRet = -1;
-                        FFmpgFileOpening = ffmpg;
-                        ffmpgFileOpenThread.Start(ffmpg);
+                        var ffmpegFileOpenThread = new Thread(FFMpegFileOpenThread);
+                        ffmpegFileOpenThread.Name = "FFMpegFileOpenThread";
+                        FFMpegFileOpenThreadDone = false;
+                        FFMpegFileOpenThreadRet = -1;
+                        FFMpegFileOpening = ffmpeg;
+                        ffmpegFileOpenThread.Start(ffmpeg);
                         var t0 = DateTime.Now;
                         // Polls every 100 ms; the loop ends early on a stop request, and after ten
                         // seconds the open is given up and the still-running open thread is left
                         // to finish and close on its own.
-                        while (!FFmpgFileOpenThreadDone && !ProcNewFrameThreadStop)
+                        while (!FFMpegFileOpenThreadDone && !ProcNewFrameThreadStop)
                         {
                             if (DateTime.Now.Subtract(t0).TotalSeconds.CompareTo(10) >= 0)
                             {
@@ -683,11 +682,11 @@ namespace LetsNumViewer
                         // The open result is read back here; if the open has not completed, this
                         // is the -1 preset before the thread started, so a timeout is handled the
                         // same way as an open failure.
-                        lock (FFmpgFileOpenLock)
+                        lock (FFMpegFileOpenLock)
                         {
-                            ret = FFmpgFileOpenThreadRet;
-                            openAbandoned = !FFmpgFileOpenThreadDone;
-                            FFmpgFileOpening = null;
+                            ret = FFMpegFileOpenThreadRet;
+                            openAbandoned = !FFMpegFileOpenThreadDone;
+                            FFMpegFileOpening = null;
                         }
                         if (ret != 0)
                         {
@@ -714,7 +713,7 @@ namespace LetsNumViewer
                     if (ret == 0)
                     {
                         // ストリーミング開始
-                        ret = ffmpg.StartStreaming(0, 0);
+                        ret = ffmpeg.StartStreaming(0, 0);
                         if (ret != 0)
                         {
                             switch (ret)
@@ -738,25 +737,25 @@ namespace LetsNumViewer
                         }
                     }
                     // 映像監視
-                    var newFrame = new Size(0, 0);
+                    var frameSize = new Size(0, 0);
                     if (ret == 0)
                     {
-                        newFrame.Width = ffmpg.GetFrameWidth();
-                        newFrame.Height = ffmpg.GetFrameHeight();
+                        frameSize.Width = ffmpeg.GetFrameWidth();
+                        frameSize.Height = ffmpeg.GetFrameHeight();
                         // A stream can start yet report no usable size; -100 is a local code that
                         // skips the decode thread and goes straight to closing and retrying.
-                        if (newFrame.Width <= 0 || newFrame.Height <= 0)
+                        if (frameSize.Width <= 0 || frameSize.Height <= 0)
                         {
                             ret = -100;
                             string str = "正常なフレームサイズが取得できませんでした。";
-                            str += $"\r\nwidth={newFrame.Width}, height={newFrame.Height}";
+                            str += $"\r\nwidth={frameSize.Width}, height={frameSize.Height}";
                             LogWrite(str);
                         }
                     }
                     if (ret == 0)
                     {
                         // デコードスレッド開始
-                        ret = ffmpg.StartThread(3000, false);
+                        ret = ffmpeg.StartThread(3000, false);
                         if (ret != 0)
                         {
                             if (ret == -1)
@@ -774,12 +773,12 @@ namespace LetsNumViewer
                         // Callbacks are attached only after the decode thread has started
                         // successfully and are detached before closing, so no frame or metadata
                         // arrives for a closed source.
-                        ffmpg.FrameDecodedEvent += OnFrameDecoded;
-                        ffmpg.MetadataReceived += OnMetadata;
+                        ffmpeg.FrameDecodedEvent += OnFrameDecoded;
+                        ffmpeg.MetadataReceived += OnMetadata;
                         while (!ProcNewFrameThreadStop)
                         {
                             // デコードスレッドが強制停止した場合の再接続
-                            if (ffmpg.ThreadStopped == true)
+                            if (ffmpeg.ThreadStopped == true)
                             {
                                 // 再接続が重複動作しないように監視
                                 if (Interlocked.CompareExchange(ref ReConnecting, 1, 0) != 0)
@@ -793,25 +792,25 @@ namespace LetsNumViewer
                             }
                             Thread.Sleep(10);
                         }
-                        ffmpg.FrameDecodedEvent -= OnFrameDecoded;
-                        ffmpg.MetadataReceived -= OnMetadata;
+                        ffmpeg.FrameDecodedEvent -= OnFrameDecoded;
+                        ffmpeg.MetadataReceived -= OnMetadata;
                         // Gives the decode thread up to 100 ms to report stopped; the close thread
                         // below keeps asking it to stop if it has not.
-                        SpinWait.SpinUntil(() => ffmpg.ThreadStopped, 100);
+                        SpinWait.SpinUntil(() => ffmpeg.ThreadStopped, 100);
                     }
 
                     // 動画再生ファイルクローズ処理
                     // A given-up open is closed by its own thread after it returns instead.
                     if (!openAbandoned)
                     {
-                        var ffmpgFileCloseThread = new Thread(FFmpgFileCloseThread)
+                        var ffmpegFileCloseThread = new Thread(FFMpegFileCloseThread)
                         {
-                            Name = "FFmpgFileCloseThread"
+                            Name = "FFMpegFileCloseThread"
                         };
                         // Closing runs on its own thread but is joined, so a new pass never opens
                         // while the previous source is still being released.
-                        ffmpgFileCloseThread.Start(ffmpg);
-                        ffmpgFileCloseThread.Join();
+                        ffmpegFileCloseThread.Start(ffmpeg);
+                        ffmpegFileCloseThread.Join();
                     }
                     if (ProcNewFrameThreadStop == false)
                     {
@@ -973,7 +972,7 @@ namespace LetsNumViewer
                 // =================================================
                 // 「最前面に表示する画像」＋「複写」の critical section
                 // =================================================
-                // 宣言順: FrameLock → FrameHistoryLock → TrackLock → OverlayLock
+                // ロック取得順: FrameLock → FrameHistoryLock → TrackLock → OverlayLock
                 lock (FrameLock)
                 {
                     // 画像バッファのサイズに合わせて最前面に表示する画像作成
@@ -1187,7 +1186,7 @@ namespace LetsNumViewer
                 // task, so the lock is not held while the event runs.
                 lock (TrackLock)
                 {
-                    UpdateTracksWithFlag(detections);
+                    UpdateTracksWithDetections(detections);
                 }
 
                 foreach (var d in detections)
@@ -1307,7 +1306,7 @@ namespace LetsNumViewer
                     if (gate.Ch == Ch)
                     {
                         // An empty gate area means the gate covers the whole frame, both here and
-                        // in gate matching within UpdateTracksWithFlag.
+                        // in gate matching within UpdateTracksWithDetections.
                         var gateArea = gate.Area != Rectangle.Empty ? gate.Area : new Rectangle(0, 0, FrameWidth, FrameHeight);
                         var viewArea = ConvertRect(
                             gateArea,
@@ -1380,18 +1379,16 @@ namespace LetsNumViewer
                         2f, Math.Min(ClientSize.Width, ClientSize.Height) / 150f);
                     using (var pen = new Pen(Color.Lime, penWidth))
                     {
-                        var offset = pen.Width / 2;
                         g.DrawRectangle(pen, ClientRectangle);
                     }
                 };
 
                 // スレッド同士の同期
-                List<OverlayTrack> tracksSnapshot;
+                List<OverlayTrack> tracks;
                 lock (OverlayLock)
                 {
-                    tracksSnapshot = OverlayTracks.ToList();
+                    tracks = OverlayTracks.ToList();
                 }
-                var tracks = tracksSnapshot;
 
                 // Returning here is fine because the tracks are the last thing drawn in this
                 // paint.
@@ -1600,7 +1597,7 @@ namespace LetsNumViewer
 
                 var plateText = plateNumber.Value.Trim();
 
-                // A missing or non-numeric likelihood becomes 0, which UpdateTracksWithFlag later
+                // A missing or non-numeric likelihood becomes 0, which UpdateTracksWithDetections later
                 // rejects as below its 0.1 threshold.
                 float conf =
                     float.TryParse(
@@ -1746,7 +1743,7 @@ namespace LetsNumViewer
                     {
                         // Only the move from active to inactive triggers the final check, so each
                         // track is decided once; tracks already Confirmed just turn inactive.
-                        if (t.IsActive && LocalElapsedTime(now, t.LastDetectedTick) > 2.0)
+                        if (t.IsActive && LocalElapsedTime(now, t.LastDetectedTick) > ElapseTime)
                         {
                             t.IsActive = false;
                             if (t.State != TrackState.Tracking) { continue; }
@@ -1824,7 +1821,7 @@ namespace LetsNumViewer
         /// overlapped gates, keeps the best reading, and confirms early on a top-confidence reading
         /// with a matching direction.
         /// </summary>
-        private void UpdateTracksWithFlag(List<Detection> detections)
+        private void UpdateTracksWithDetections(List<Detection> detections)
         {
             if (detections == null)
             {
